@@ -1,0 +1,165 @@
+using System;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Data;
+using System.Windows.Input;
+using AntiBrowserSpyLibrary.Cleaning;
+using AntiBrowserSpyLibrary.Entities;
+using AntiBrowserSpyLibrary.Utils;
+
+using AntiBrowserSpyLibrary.Manager;
+using AntiBrowserSpyLibrary.Setting;
+
+namespace GoogleClean.ViewModel
+{
+    using AbSettings;
+
+    using GoogleClean.Controls;
+    using GoogleClean.Controls.Tab;
+
+    /// <summary>
+    /// View model for the updater tab: lists the entity's settings and cleanings and runs all of
+    /// them in the background.
+    /// </summary>
+    public class TabGoogleUpdaterViewModel : ViewModelBase
+    {
+        #region members
+
+        private CompositeCollection mItemsSourceData;
+
+        #endregion
+
+        #region public methods
+
+        public ICommand OptimizeAllButton { get; set; }
+        public ICommand LongDescriptionButton { get; set; }
+
+        public GoogleEntity GoogleUpdater { get; set; }
+
+        public CompositeCollection ItemsSourceData
+        {
+            get
+            {
+                return mItemsSourceData;
+            }
+            set
+            {
+                mItemsSourceData = value;
+                OnPropertyChanged("ItemsSourceData");
+            }
+        }
+
+        public TabGoogleUpdaterViewModel()
+        {
+            if (HelpProvider.IsDesign)
+                return;
+
+            InitCommands();
+
+            // The entity may be null; every later use checks for that.
+            GoogleUpdater = EntityManager.Instance.GetGoogleProductByType(GoogleType.Browser);
+            InitItemsSource();
+
+            // This handler keeps the instance alive for as long as G does.
+            G.CurrentLanguageChanged += GOnCurrentLanguageChanged;
+
+            if (GoogleUpdater != null)
+            {
+                // Any change on the entity re-queries CanExecute so the optimise button tracks the
+                // counts.
+                GoogleUpdater.PropertyChanged += (sender, args) => CommandManager.InvalidateRequerySuggested();
+
+                foreach (var clean in GoogleUpdater.Cleanings)
+                {
+                    clean.PropertyChanged += GoogleCleaningOnPropertyChanged;
+                }
+
+                foreach (var setting in GoogleUpdater.Settings)
+                {
+                    setting.PropertyChanged += GoogleCleaningOnPropertyChanged;
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Shows or hides the progress overlay while a cleaning or a setting change runs; the cast
+        /// matches the property name, so each name must come only from its own type.
+        /// </summary>
+        private static void GoogleCleaningOnPropertyChanged(object sender, PropertyChangedEventArgs propertyChangedEventArgs)
+        {
+            if (propertyChangedEventArgs.PropertyName.Equals("IsCleaningNow"))
+            {
+                var isCleaningNow = ((GoogleCleaning)sender).IsCleaningNow;
+                TabGoogleUpdater.Instance.ShowProgressOverlay(isCleaningNow, "RefreshData");
+            }
+            else if (propertyChangedEventArgs.PropertyName.Equals("IsChangingSettingNow"))
+            {
+                var isChangingSettingNow = ((GoogleSetting)sender).IsChangingSettingNow;
+                TabGoogleUpdater.Instance.ShowProgressOverlay(isChangingSettingNow, "RefreshData");
+            }
+        }
+
+        #endregion
+
+        #region private methods
+
+        private void GOnCurrentLanguageChanged(object sender, EventArgs eventArgs)
+        {
+            if (GoogleUpdater == null)
+                return;
+
+            foreach (var setting in GoogleUpdater.Settings)
+            {
+                setting.SettingBase.RefreshLanguage();
+            }
+        }
+
+        private void InitCommands()
+        {
+            OptimizeAllButton = new RelayCommand(OptimizeAllSettings, CanOptimizeAllSettings);
+            LongDescriptionButton = new RelayCommand(ShowLongDescriptionPopup);
+        }
+
+        private void InitItemsSource()
+        {
+            if (GoogleUpdater == null)
+                return;
+
+            CompositeCollection compositeCollection = new CompositeCollection();
+
+            // Settings come first, then cleanings, in one list.
+            compositeCollection.Add(new CollectionContainer { Collection = GoogleUpdater.Settings });
+            compositeCollection.Add(new CollectionContainer { Collection = GoogleUpdater.Cleanings });
+
+            ItemsSourceData = compositeCollection;
+        }
+
+        private void OptimizeAllSettings(Object obj)
+        {
+            TabBackgroundWorker.DoBackgroundWork(GoogleUpdater);
+        }
+
+        private Boolean CanOptimizeAllSettings(Object arg)
+        {
+            if (GoogleUpdater == null)
+                return false;
+
+            // Enabled only when there is at least one wrong setting or pending cleaning.
+            return GoogleUpdater.WrongSettingsCount > 0 || GoogleUpdater.CleaningCount > 0;
+        }
+
+        private static void ShowLongDescriptionPopup(Object obj)
+        {
+            // The command parameter must be a BrowserSetting; any other item throws on the cast.
+            var bs = (BrowserSetting)obj;
+
+            var sd = new SettingDescriptionDialog();
+            sd.ChangeTitle(G.Language.GetEntry(bs.SettingBase.Title));
+            sd.ChangeMessage(G.Language.GetEntry(bs.SettingBase.LongDescription));
+            sd.ShowDialog();
+        }
+
+        #endregion
+    }
+}

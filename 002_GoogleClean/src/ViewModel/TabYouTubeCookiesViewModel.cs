@@ -1,0 +1,697 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Windows.Input;
+using System.Windows.Threading;
+using System.Windows.Data;
+using System.Threading;
+using AntiBrowserSpyLibrary.Utils;
+
+
+namespace GoogleClean.ViewModel
+{
+  public partial class TabYouTubeCookiesViewModel : ViewModelBase
+  {
+    #region private fields
+    /// <summary>
+    /// -1 means the count is unknown, typically because that browser is running. The Can* checks
+    /// treat it as "nothing to delete", and the totals skip it.
+    /// </summary>
+    private int mAllCookiesCount = -1;
+    private int mChromeCookiesCount = -1;
+    private int mEdgeCookiesCount = -1;
+    private int mFirefoxCookiesCount = -1;
+    private int mFlashCookiesCount = -1;
+    private int mIECookiesCount = -1;
+    private int mOperaCookiesCount = -1;
+    private int mSafariCookiesCount = -1;
+    #endregion
+    #region Constructor
+    public TabYouTubeCookiesViewModel()
+    {
+      // In the designer, no commands are created and no library calls or event subscriptions
+      // happen.
+      if (AntiBrowserSpyLibrary.Utils.HelpProvider.IsDesign) return;
+      InitCommands();
+      InitCookies();
+      // Browser open and close events drive count updates, setting running browsers to -1 and
+      // recounting browsers that closed.
+      AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserCollection.CollectionChanged += RefreshCookiesCount;
+      // The start tab can ask for a full reload of these counts.
+      TabStartViewModel.YoutubeCookiesChanged += InitCookies;
+      CookieManagerViewModel.CookieManagerCookiesChanged += CookieManagerViewModel_CookieManagerCookiesChanged;
+    }
+    #endregion
+    #region Binding commands
+    public ICommand DeleteAllCookiesButton { get; set; }
+    public ICommand DeleteChromeCookiesButton { get; set; }
+    public ICommand DeleteEdgeCookiesButton { get; set; }
+    public ICommand DeleteIECookiesButton { get; set; }
+    public ICommand DeleteSafariCookiesButton { get; set; }
+    public ICommand DeleteFirefoxCookiesButton { get; set; }
+    public ICommand DeleteOperaCookiesButton { get; set; }
+    public ICommand DeleteFlashCookiesButton { get; set; }
+    public ICommand StartCookieManagerChromeButton { get; set; }
+    public ICommand StartCookieManagerEdgeButton { get; set; }
+    public ICommand StartCookieManagerIEButton { get; set; }
+    public ICommand StartCookieManagerFirefoxButton { get; set; }
+    public ICommand StartCookieManagerOperaButton { get; set; }
+    public ICommand StartCookieManagerSafariButton { get; set; }
+    #endregion
+    #region public Properties    
+    public int AllCookiesCount
+    {
+      get { return mAllCookiesCount; }
+      set
+      {
+        mAllCookiesCount = value;
+        OnPropertyChanged("AllCookiesCount");
+      }
+    }
+    public int ChromeCookiesCount
+    {
+      get { return mChromeCookiesCount; }
+      set
+      {
+        mChromeCookiesCount = value;
+        OnPropertyChanged("ChromeCookiesCount");
+      }
+    }
+    public int EdgeCookiesCount
+    {
+      get { return mEdgeCookiesCount; }
+      set
+      {
+        mEdgeCookiesCount = value;
+        OnPropertyChanged("EdgeCookiesCount");
+      }
+    }
+    public int IECookiesCount
+    {
+      get { return mIECookiesCount; }
+
+      set
+      {
+        mIECookiesCount = value;
+        OnPropertyChanged("IECookiesCount");
+      }
+    }
+    public int FirefoxCookiesCount
+    {
+      get { return mFirefoxCookiesCount; }
+
+      set
+      {
+        mFirefoxCookiesCount = value;
+        OnPropertyChanged("FirefoxCookiesCount");
+      }
+    }
+    public int SafariCookiesCount
+    {
+      get { return mSafariCookiesCount; }
+      set
+      {
+        mSafariCookiesCount = value;
+        OnPropertyChanged("SafariCookiesCount");
+      }
+    }
+    public int OperaCookiesCount
+    {
+      get { return mOperaCookiesCount; }
+      set
+      {
+        mOperaCookiesCount = value;
+        OnPropertyChanged("OperaCookiesCount");
+      }
+    }
+    public int FlashCookiesCount
+    {
+      get { return mFlashCookiesCount; }
+      set
+      {
+        mFlashCookiesCount = value;
+        OnPropertyChanged("FlashCookiesCount");
+      }
+    }
+    #endregion
+
+    /// <summary>
+    /// Recounts all browsers after the cookie manager dialog changed something. Notifications for
+    /// cleaning types other than cookies are ignored.
+    /// </summary>
+    void CookieManagerViewModel_CookieManagerCookiesChanged(BrowserType browserType, BrowserCleaningType browserCleaningType)
+    {
+      if (browserCleaningType != BrowserCleaningType.Cookies) return;
+      System.Threading.ThreadPool.QueueUserWorkItem(param =>
+      {
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+        int allCookieCount = 0;
+        // The returned keys must be one of the seven types in the switch. Any other key throws
+        // "#1" on the pool thread and leaves the overlay shown.
+        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType.Cookies);
+        foreach (var item in allBrowserCookies)
+        {
+          switch (item.Key)
+          {
+            case BrowserType.MicrosoftEdge:
+              EdgeCookiesCount = item.Value;
+              break;
+            case BrowserType.Firefox:
+              FirefoxCookiesCount = item.Value;
+              break;
+            case BrowserType.GoogleChrome:
+              ChromeCookiesCount = item.Value;
+              break;
+            case BrowserType.MicrosoftInternetExplorer:
+              IECookiesCount = item.Value;
+              break;
+            case BrowserType.AppleSafari:
+              SafariCookiesCount = item.Value;
+              break;
+            case BrowserType.OperaChromium:
+              OperaCookiesCount = item.Value;
+              break;
+            case BrowserType.AdobeFlash:
+              FlashCookiesCount = item.Value;
+              break;
+            default:
+              throw new Exception("#1");
+          }
+          // A value of -1 from the dictionary would reduce the total by one. The sum assumes each
+          // value is at least 0.
+          allCookieCount += item.Value;
+        }
+        AllCookiesCount = allCookieCount;
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      }
+      );
+    }
+
+    #region SystemCookies
+    /// <summary>
+    /// Resets every browser count to -1, then reloads all counts on a pool thread. Callers get
+    /// control back before the counts are filled in.
+    /// </summary>
+    private void InitCookies()
+    {
+      FirefoxCookiesCount = -1;
+      ChromeCookiesCount = -1;
+      EdgeCookiesCount = -1;
+      IECookiesCount = -1;
+      SafariCookiesCount = -1;
+      OperaCookiesCount = -1;
+      // Flash starts at 0, not -1, because its count does not depend on a browser being closed. 0
+      // also keeps CanDeleteFlashCookies false until a real count arrives.
+      FlashCookiesCount = 0;
+      System.Threading.ThreadPool.QueueUserWorkItem(param =>
+      {
+        Controls.Tab.TabGoogleCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+        int allCookieCount = 0;
+        // The counts come from the same cookie query the cookie manager handler uses. Both fill
+        // the properties in the same way.
+        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType.Cookies);
+        foreach (var item in allBrowserCookies)
+        {
+          switch (item.Key)
+          {
+            case BrowserType.MicrosoftEdge:
+              EdgeCookiesCount = item.Value;
+              break;
+            case BrowserType.Firefox:
+              FirefoxCookiesCount = item.Value;
+              break;
+            case BrowserType.GoogleChrome:
+              ChromeCookiesCount = item.Value;
+              break;
+            case BrowserType.MicrosoftInternetExplorer:
+              IECookiesCount = item.Value;
+              break;
+            case BrowserType.AppleSafari:
+              SafariCookiesCount = item.Value;
+              break;
+            case BrowserType.OperaChromium:
+              OperaCookiesCount = item.Value;
+              break;
+            case BrowserType.AdobeFlash:
+              FlashCookiesCount = item.Value;
+              break;
+            default:
+              throw new Exception("#1");
+          }
+          allCookieCount += item.Value;
+        }
+        AllCookiesCount = allCookieCount;
+        Controls.Tab.TabGoogleCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      }
+      );
+    }
+
+    /// <summary>
+    /// Handles changes to the collection of browsers that are not running. Add means those browsers
+    /// were closed, so only they are recounted; every other closed browser keeps its cached count.
+    /// Remove means those browsers were started, so their counts drop to -1.
+    /// </summary>
+    private void RefreshCookiesCount(object sender, NotifyCollectionChangedEventArgs args)
+    {
+      List<BrowserType> closedBrowser = new List<BrowserType>();
+      List<BrowserType> runningBrowsers = new List<BrowserType>();
+      if (args.Action == NotifyCollectionChangedAction.Add)
+      {
+        foreach (AntiBrowserSpyLibrary.Entities.BrowserEntity item in args.NewItems)
+        {
+          closedBrowser.Add(item.BrowserType);
+        }
+        System.Threading.ThreadPool.QueueUserWorkItem(param =>
+        {
+          Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+          int allCookieCount = 0;
+          // Every entry must be one of the six browser types below. Anything else, AdobeFlash
+          // included, throws "#2" on the pool thread.
+          foreach (var b in AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection)
+          {
+            switch (b)
+            {
+              case BrowserType.MicrosoftEdge:
+                // Only browsers that just closed are queried again. Browsers that were already
+                // closed add their cached count without touching their cookie stores.
+                if (closedBrowser.Contains(b))
+                {
+                  EdgeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += EdgeCookiesCount;
+                break;
+              case BrowserType.Firefox:
+                if (closedBrowser.Contains(b))
+                {
+                  FirefoxCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += FirefoxCookiesCount;
+                break;
+              case BrowserType.GoogleChrome:
+                if (closedBrowser.Contains(b))
+                {
+                  ChromeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += ChromeCookiesCount;
+                break;
+              case BrowserType.MicrosoftInternetExplorer:
+                if (closedBrowser.Contains(b))
+                {
+                  IECookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += IECookiesCount;
+                break;
+              case BrowserType.AppleSafari:
+                if (closedBrowser.Contains(b))
+                {
+                  SafariCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += SafariCookiesCount;
+                break;
+              case BrowserType.OperaChromium:
+                if (closedBrowser.Contains(b))
+                {
+                  OperaCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                }
+                allCookieCount += OperaCookiesCount;
+                break;
+              default:
+                throw new Exception("#2");
+            }
+          }
+          // Flash is not in the not-running collection, so its cached count is added here.
+          // Example: Chrome 3 and Edge 4 closed, Flash 2, gives a total of 9.
+          AllCookiesCount = allCookieCount + FlashCookiesCount;
+          // The Can* predicates read counts and the not-running collection, which WPF does not
+          // watch. This forces buttons to re-evaluate once the new counts are set.
+          CommandManager.InvalidateRequerySuggested();
+          Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+        }
+        );
+      }
+      else if (args.Action == NotifyCollectionChangedAction.Remove)
+      {
+        foreach (AntiBrowserSpyLibrary.Entities.BrowserEntity item in args.OldItems)
+        {
+          runningBrowsers.Add(item.BrowserType);
+        }
+        // Every entry must be one of the six browser types. Any other type throws "#3" on the
+        // thread that raised the collection change.
+        foreach (var b in runningBrowsers)
+        {
+          switch (b)
+          {
+            case BrowserType.Firefox:
+              FirefoxCookiesCount = -1;
+              break;
+            case BrowserType.MicrosoftEdge:
+              EdgeCookiesCount = -1;
+              break;
+            case BrowserType.GoogleChrome:
+              ChromeCookiesCount = -1;
+              break;
+            case BrowserType.MicrosoftInternetExplorer:
+              IECookiesCount = -1;
+              break;
+            case BrowserType.AppleSafari:
+              SafariCookiesCount = -1;
+              break;
+            case BrowserType.OperaChromium:
+              OperaCookiesCount = -1;
+              break;
+            default:
+              throw new Exception("#3");
+          }
+        }
+        // Only positive counts are summed, so a -1 from a running browser never lowers the total.
+        // Example: Chrome -1, Firefox 5, Opera 2 gives 7.
+        int allCookieCount = 0;
+        if (FirefoxCookiesCount > 0)
+        {
+          allCookieCount += FirefoxCookiesCount;
+        }
+        if (EdgeCookiesCount > 0)
+        {
+          allCookieCount += EdgeCookiesCount;
+        }
+        if (ChromeCookiesCount > 0)
+        {
+          allCookieCount += ChromeCookiesCount;
+        }
+        if (IECookiesCount > 0)
+        {
+          allCookieCount += IECookiesCount;
+        }
+        if (SafariCookiesCount > 0)
+        {
+          allCookieCount += SafariCookiesCount;
+        }
+        if (OperaCookiesCount > 0)
+        {
+          allCookieCount += OperaCookiesCount;
+        }
+        AllCookiesCount = allCookieCount;
+      }
+    }
+
+    private void InitCommands()
+    {
+      DeleteAllCookiesButton = new RelayCommand(DeleteAllCookies, CanDeleteAllCookies);
+      DeleteChromeCookiesButton = new RelayCommand(DeleteChromeCookies, CanDeleteChromeCookies);
+      DeleteEdgeCookiesButton = new RelayCommand(DeleteEdgeCookies, CanDeleteEdgeCookies);
+      DeleteIECookiesButton = new RelayCommand(DeleteIECookies, CanDeleteIECookies);
+      DeleteSafariCookiesButton = new RelayCommand(DeleteSafariCookies, CanDeleteSafariCookies);
+      DeleteFirefoxCookiesButton = new RelayCommand(DeleteFirefoxCookies, CanDeleteFirefoxCookies);
+      DeleteOperaCookiesButton = new RelayCommand(DeleteOperaCookies, CanDeleteOperaCookies);
+      DeleteFlashCookiesButton = new RelayCommand(DeleteFlashCookies, CanDeleteFlashCookies);
+
+      StartCookieManagerChromeButton = new RelayCommand(StartCookieManagerChrome, CanStartCookieManagerChrome);
+      StartCookieManagerEdgeButton = new RelayCommand(StartCookieManagerEdge, CanStartCookieManagerEdge);
+      StartCookieManagerIEButton = new RelayCommand(StartCookieManagerIE, CanStartCookieManagerIE);
+      StartCookieManagerFirefoxButton = new RelayCommand(StartCookieManagerFirefox, CanStartCookieManagerFirefox);
+      StartCookieManagerOperaButton = new RelayCommand(StartCookieManagerOpera, CanStartCookieManagerOpera);
+      StartCookieManagerSafariButton = new RelayCommand(StartCookieManagerSafari, CanStartCookieManagerSafari);
+    }
+    #endregion
+
+    #region Events
+
+
+    /// <summary>
+    /// Runs on the dispatcher of the tab's control. Each per-browser delete only queues work on the
+    /// thread pool and returns at once. InitCookies and the overlay hide therefore run before those
+    /// deletions finish.
+    /// </summary>
+    private void DeleteAllCookies(object obj)
+    {
+      Controls.Tab.TabGoogleCookies.Instance.Dispatcher.Invoke((Action)(() =>
+      {
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_PerformAction");
+
+        // The Can* checks read the counts as they are at that moment. Only browsers that are
+        // closed and have at least one cookie are cleaned.
+        if (CanDeleteFirefoxCookies(null)) DeleteFirefoxCookies(null);
+        if (CanDeleteEdgeCookies(null)) DeleteEdgeCookies(null);
+        if (CanDeleteIECookies(null)) DeleteIECookies(null);
+        if (CanDeleteChromeCookies(null)) DeleteChromeCookies(null);
+        if (CanDeleteOperaCookies(null)) DeleteOperaCookies(null);
+        if (CanDeleteSafariCookies(null)) DeleteSafariCookies(null);
+        if (CanDeleteFlashCookies(null)) DeleteFlashCookies(null);
+        // Resets all counts to -1 and reloads them in the background after the deletions are
+        // queued.
+        InitCookies();
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      }));
+    }
+
+    /// <summary>
+    /// Enables delete-all while any counted total is positive. It does not require a particular
+    /// browser to be closed, because each browser is checked again inside DeleteAllCookies.
+    /// </summary>
+    private bool CanDeleteAllCookies(object obj)
+    {
+      return AllCookiesCount > 0;
+    }
+
+    private void DeleteEdgeCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.MicrosoftEdge);
+    }
+
+    /// <summary>
+    /// Deleting is only offered when there is something to remove and the browser is not running. A
+    /// running browser has count -1, which already fails the first test.
+    /// </summary>
+    private bool CanDeleteEdgeCookies(object obj)
+    {
+      return EdgeCookiesCount > 0 && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftEdge);
+    }
+
+    private void DeleteIECookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.MicrosoftInternetExplorer);
+    }
+
+    private bool CanDeleteIECookies(object obj)
+    {
+      return (IECookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftInternetExplorer);
+    }
+
+    private void DeleteSafariCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.AppleSafari);
+    }
+
+    private bool CanDeleteSafariCookies(object obj)
+    {
+      return SafariCookiesCount > 0 && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.AppleSafari);
+    }
+
+    private void DeleteFirefoxCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.Firefox);
+    }
+
+    private bool CanDeleteFirefoxCookies(object obj)
+    {
+      return (FirefoxCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.Firefox);
+    }
+
+    private void DeleteOperaCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.OperaChromium);
+    }
+
+    private bool CanDeleteOperaCookies(object obj)
+    {
+      return (OperaCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.OperaChromium);
+    }
+
+    private void DeleteChromeCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.GoogleChrome);
+    }
+
+    private bool CanDeleteChromeCookies(object obj)
+    {
+      return (ChromeCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.GoogleChrome);
+    }
+
+    private void DeleteFlashCookies(object obj)
+    {
+      DeleteCookiesforBrowser(BrowserType.AdobeFlash);
+    }
+
+    /// <summary>
+    /// Flash has no running-state check. Only its count gates the command.
+    /// </summary>
+    private bool CanDeleteFlashCookies(object obj)
+    {
+      return FlashCookiesCount > 0;
+    }
+
+    /// <summary>
+    /// ShowDialog blocks until the dialog closes, so the overlay stays visible for the whole time
+    /// the cookie manager is open.
+    /// </summary>
+    private static void StartCookieManagerChrome(object obj)
+    {
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.GoogleChrome, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
+    /// <summary>
+    /// Uses the same conditions as deleting Chrome cookies: there are cookies, and Chrome is not
+    /// running.
+    /// </summary>
+    private bool CanStartCookieManagerChrome(object obj)
+    {
+      return (ChromeCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.GoogleChrome);
+    }
+
+    private static void StartCookieManagerEdge(object obj)
+    {
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftEdge, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
+    private bool CanStartCookieManagerEdge(object obj)
+    {
+      return (EdgeCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftEdge);
+    }
+
+    private static void StartCookieManagerIE(object obj)
+    {
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftInternetExplorer, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
+    private bool CanStartCookieManagerIE(object obj)
+    {
+      return (IECookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftInternetExplorer);
+    }
+
+    private static void StartCookieManagerFirefox(object obj)
+    {
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.Firefox, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
+    private bool CanStartCookieManagerFirefox(object obj)
+    {
+      return (FirefoxCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.Firefox);
+    }
+
+    private static void StartCookieManagerOpera(object obj)
+    {
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.OperaChromium, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
+    private bool CanStartCookieManagerOpera(object obj)
+    {
+      return (OperaCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.OperaChromium);
+    }
+
+    private bool CanStartCookieManagerSafari(object obj)
+    {
+      return (SafariCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.AppleSafari);
+    }
+    #endregion
+    /// <summary>
+    /// Cleans one browser on a pool thread, then queries that browser's count again so the
+    /// displayed number reflects what remains. Other browsers keep their cached counts.
+    /// </summary>
+    private void DeleteCookiesforBrowser(BrowserType browserType)
+    {
+      System.Threading.ThreadPool.QueueUserWorkItem(param =>
+      {
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_PerformAction");
+        // Flash cookies are not tied to a browser profile and have their own clean and count
+        // calls.
+        if (browserType == BrowserType.AdobeFlash)
+        {
+          AntiBrowserSpyLibrary.Manager.CookieManager.CleanYoutubeFlashCookies();
+        }
+        else
+        {
+          AntiBrowserSpyLibrary.Manager.CookieManager.CleanYouTubeCookies(browserType);
+        }
+
+        switch (browserType)
+        {
+          case BrowserType.Firefox:
+            FirefoxCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.MicrosoftEdge:
+            EdgeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.GoogleChrome:
+            ChromeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.MicrosoftInternetExplorer:
+            IECookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.AppleSafari:
+            SafariCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.OperaChromium:
+            OperaCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            break;
+          case BrowserType.AdobeFlash:
+            FlashCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYoutubeFlashCookiesCleanNeeded();
+            break;
+          default:
+            // Only the seven known types are accepted. Any other type throws "#4" on the pool
+            // thread, after cleaning has already been attempted.
+            throw new Exception("#4");
+        }
+
+        // Here -1 counts are skipped and 0 is included. Example: Edge 0, Chrome -1, Flash 3 gives
+        // a total of 3.
+        int allCookieCount = 0;
+        if (EdgeCookiesCount > -1)
+        {
+          allCookieCount += EdgeCookiesCount;
+        }
+        if (FirefoxCookiesCount > -1)
+        {
+          allCookieCount += FirefoxCookiesCount;
+        }
+        if (ChromeCookiesCount > -1)
+        {
+          allCookieCount += ChromeCookiesCount;
+        }
+        if (IECookiesCount > -1)
+        {
+          allCookieCount += IECookiesCount;
+        }
+        if (SafariCookiesCount > -1)
+        {
+          allCookieCount += SafariCookiesCount;
+        }
+        if (OperaCookiesCount > -1)
+        {
+          allCookieCount += OperaCookiesCount;
+        }
+        if (FlashCookiesCount > -1)
+        {
+          allCookieCount += FlashCookiesCount;
+        }
+        AllCookiesCount = allCookieCount;
+        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      });
+    }
+  }
+}

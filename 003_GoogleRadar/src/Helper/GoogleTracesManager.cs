@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+
+using AntiBrowserSpyLibrary.Manager;
+using AntiBrowserSpyLibrary.Utils;
+
+using AbSettings;
+
+namespace GoogleRadar.Helper
+{
+    /// <summary>
+    /// Manages and checks for traces of google-products
+    /// </summary>
+    class GoogleTracesManager
+    {
+        #region Variables
+        private static readonly List<Tuple<GoogleType, Actions>> mCheckActionStatusList = new List<Tuple<GoogleType, Actions>>();
+        private static readonly List<Tuple<BrowserType, BrowserCleaningType>> mCheckBrowserStatusList = new List<Tuple<BrowserType, BrowserCleaningType>>();
+
+        /// <summary>
+        /// The finished event delegate
+        /// </summary>
+        public delegate void CheckFinishedDelegate(bool cleanNeeded);
+        /// <summary>
+        /// The finished event
+        /// </summary>
+        public event CheckFinishedDelegate CheckFinishedEvent;
+        /// <summary>
+        /// Indicates whether the clean process has finished
+        /// </summary>
+        public event CheckFinishedDelegate CleanFinishedEvent;
+
+        private static bool mCheckingForTraces = false;
+        private static bool mCheckPerformedOnceOrMore = false;
+        private static bool mDeletingInProgress = false;
+        private DateTime mCheckStartTime;
+
+        private readonly object mSyncLock = new object();
+        private readonly object mSyncLock2 = new object();
+        private readonly object mSyncLock3 = new object();
+        #endregion
+
+
+        /// <summary>
+        /// Initializes the <see cref="GoogleTracesManager"/> class
+        /// </summary>
+        public GoogleTracesManager() { }
+
+
+        #region GoogleProducts Check
+        /// <summary>
+        /// Performs the check whether traces exist
+        /// </summary>
+        public void PerformCheck()
+        {
+            // The result lists are static, so every instance shares them; clearing here drops
+            // anything an earlier check or unfinished clean left behind, and work items from a
+            // previous call may still be adding to them.
+            mCheckActionStatusList.Clear();
+            mCheckBrowserStatusList.Clear();
+            // Each work item runs on the thread pool and nothing waits for them; results only
+            // count if they arrive before the fixed sleep below ends.
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(GoogleType.GoogleApps, Actions.DatabaseEntries);
+                    CheckGoogleFeature(GoogleType.GoogleApps, Actions.RegistryEntries);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            // async browser check
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(BrowserType.Chrome, BrowserCleaningType.WebSearch);
+                    CheckGoogleFeature(BrowserType.Chrome, BrowserCleaningType.SearchSuggestions);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(BrowserType.FireFox, BrowserCleaningType.CompletionHistory);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(BrowserType.FireFox, BrowserCleaningType.RecentlyVisitedUrls);
+                    CheckGoogleFeature(BrowserType.FireFox, BrowserCleaningType.DownloadHistory);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(BrowserType.FireFox, BrowserCleaningType.AddressBarHistory);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            // search history check
+            ThreadPool.QueueUserWorkItem((_) =>
+            {
+                try
+                {
+                    CheckGoogleFeature(GoogleType.SearchHistory, Actions.SearchHistory);
+                }
+                catch (Exception ex)
+                {
+                    G.log("Error while checking for state");
+                    G.log(ex);
+                }
+            });
+            // waiting for checks to exit
+            Thread.Sleep(3000);
+            // check if something to clean has been found
+            CheckIfCleanIsSuccessful();
+            // The extra two seconds are only spent on the first check in the process; later checks
+            // return after the three-second wait.
+            if (mCheckPerformedOnceOrMore)
+                return;
+            Thread.Sleep(2000);
+            mCheckPerformedOnceOrMore = true;
+        }
+        #endregion
+        #region Checking If Cleaning Is Successful
+        private void CheckIfCleanIsSuccessful()
+        {
+            if (!mDeletingInProgress)
+                return;
+            var diff = DateTime.Now - mCheckStartTime;
+            // While a clean is running, the finished event is held back as long as traces remain
+            // and no more than 60 seconds have passed since CleanData started; after that it fires
+            // even if traces are left.
+            if (mCheckActionStatusList.Count > 0 && diff.TotalSeconds <= 60) return;
+            if (mCheckBrowserStatusList.Count > 0 && diff.TotalSeconds <= 60) return;
+            // Clearing the flag first means the event fires once per clean, and
+            // CheckGoogleTracesExist resumes reporting check results.
+            mDeletingInProgress = false;
+            // process is finished
+            if (CleanFinishedEvent != null)
+                CleanFinishedEvent(false);
+        }
+        #endregion
+        #region GoogleTraces Check
+        /// <summary>
+        /// Checks whether google traces exist
+        /// </summary>
+        public void CheckGoogleTracesExist()
+        {
+            // The flag is static but the lock object belongs to the instance, so the lock only
+            // serialises callers sharing this instance. A call made while a check is running
+            // returns at once without raising any event.
+            lock (mSyncLock3)
+            {
+                if(mCheckingForTraces)
+                    return;
+                mCheckingForTraces = true;
+            }
+            
+            G.log("CheckForTraces");
+
+            // run the check
+            PerformCheck();
+            // get whether something has been found
+            var traceFound = false;
+            // The lists are filled by pool threads that do not take this lock, so the count read
+            // here is only what had arrived by the end of PerformCheck.
+            lock (mSyncLock)
+            {
+                traceFound = mCheckActionStatusList.Count > 0 || mCheckBrowserStatusList.Count > 0;
+            }
+            // callback
+            if (CheckFinishedEvent != null && !mDeletingInProgress)
+                CheckFinishedEvent(traceFound);
+
+            // This is reached only when nothing above throws; otherwise the flag stays set and
+            // later calls return early.
+            lock(mSyncLock3)
+                mCheckingForTraces = false;
+        }
+        /// <summary>
+        /// Checks a specific Google action
+        /// </summary>
+        /// <param name="googleType">Type of the google.</param>
+        /// <param name="action">The action.</param>
+        private static void CheckGoogleFeature(GoogleType googleType, Actions action)
+        {
+            G.log("Starting check action " + action);
+            var installed = InstallManager.IsGoogleProductInstalled(googleType);
+            if (!installed)
+                return;
+            G.log("Is installed: " + googleType);
+            var result = CleaningManager.CheckCleaningOption(googleType, action);
+            if (result == CleaningResult.CleaningNeeded)
+            {
+                var tuple = new Tuple<GoogleType, Actions>(googleType, action);
+                // Tuple compares by its items, so the same product and action is recorded only
+                // once per check.
+                if (!mCheckActionStatusList.Contains(tuple))
+                {
+                    G.log("Found traces for " + googleType + " " + action);
+                    mCheckActionStatusList.Add(tuple);
+                }
+            }
+        }
+        /// <summary>
+        /// Checks a specific Browser feature
+        /// </summary>
+        /// <param name="browserType">Type of the browser.</param>
+        /// <param name="cleaningType">The cleaning type.</param>
+        private static void CheckGoogleFeature(BrowserType browserType, BrowserCleaningType cleaningType)
+        {
+            G.log("Starting check action " + cleaningType);
+            // The browser check only goes on when IsBrowserActive returns false. The local name
+            // says "installed", but the only condition tested is that the browser is not active.
+            var installed = !InstallManager.IsBrowserActive(browserType);
+            if (!installed)
+                return;
+            G.log("Is installed and not active: " + browserType);
+            var result = CleaningManager.CheckCleaningOption(browserType, cleaningType);
+            if (result == CleaningResult.CleaningNeeded)
+            {
+                var tuple = new Tuple<BrowserType, BrowserCleaningType>(browserType, cleaningType);
+                if (!mCheckBrowserStatusList.Contains(tuple))
+                {
+                    G.log("Found traces for " + browserType + " " + cleaningType);
+                    mCheckBrowserStatusList.Add(tuple);
+                }
+            }
+        }
+        #endregion
+
+        #region Cleaning
+        /// <summary>
+        /// Cleans the google-product traces.
+        /// </summary>
+        public void CleanData()
+        {
+            lock (mSyncLock2)
+            {
+                // Setting this first makes the checks that follow treat their results as progress
+                // on this clean rather than as a new finding.
+                mDeletingInProgress = true;
+                mCheckStartTime = DateTime.Now;
+                // Successes are collected and removed only after both loops finish, because
+                // removing from a list while iterating over it with foreach throws
+                // InvalidOperationException.
+                var finishedBrowserList = new List<Tuple<BrowserType, BrowserCleaningType>>();
+                var finishedGoogleList = new List<Tuple<GoogleType, Actions>>();
+                try
+                {
+                    // The clean runs on the shared static lists. A check started meanwhile clears
+                    // them and can make these loops throw; that exception is logged and the
+                    // remaining items are skipped.
+                    ThreadPool.QueueUserWorkItem((_) =>
+                    {
+                        try
+                        {
+                            foreach (var browser in mCheckBrowserStatusList)
+                            {
+                                // The third argument is passed as true for every item; items that
+                                // fail stay in the list, so the next check still finds them.
+                                var result = CleaningManager.CleanOption(browser.Item1, browser.Item2, true);
+                                if (result == CleaningResult.Success)
+                                    finishedBrowserList.Add(browser);
+                                else
+                                {
+                                    G.log("Could not delete traces for " + browser.Item1 + " " + browser.Item2);
+                                }
+                            }
+
+                            foreach (var google in mCheckActionStatusList)
+                            {
+                                var result = CleaningManager.CleanOption(google.Item1, google.Item2, true);
+                                if (result == CleaningResult.Success)
+                                    finishedGoogleList.Add(google);
+                                else
+                                {
+                                    G.log("Could not delete traces for " + google.Item1 + " " + google.Item2);
+                                }
+                            }
+
+                            foreach (var browser in finishedBrowserList)
+                            {
+                                mCheckBrowserStatusList.Remove(browser);
+                            }
+                            foreach (var google in finishedGoogleList)
+                            {
+                                mCheckActionStatusList.Remove(google);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            G.log(ex);
+                        }
+                    });
+                    // The method returns after four seconds whether or not the cleaning is done;
+                    // completion is only reported later through CheckIfCleanIsSuccessful.
+                    Thread.Sleep(4000);
+                }
+                catch (Exception ex)
+                {
+                    G.log(ex);
+                }
+            }
+        }
+        #endregion
+    }
+}
