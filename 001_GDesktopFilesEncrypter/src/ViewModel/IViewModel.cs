@@ -10,4 +10,11 @@ namespace GDesktopFilesEncrypter.ViewModel
         [Browsable(false), Bindable(false)]
         TModel Model { get; set; }
     }
+
+    /// <summary>
+    /// Marks a view model of this program.
+    /// </summary>
+    public interface IViewModel
+    {
+    }
 }

@@ -9,6 +9,7 @@ using GDesktopFilesEncrypter.View;
 using GDesktopFilesEncrypter.Properties;
 using GoogleClean.Properties;
 using Settings = GDesktopFilesEncrypter.Properties.Settings;
+using LanguageStrings = GoogleClean.Language;
 
 namespace GDesktopFilesEncrypter.ViewModel
 {

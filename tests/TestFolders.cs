@@ -1,0 +1,30 @@
+using System;
+using System.IO;
+
+namespace Tests
+{
+    /// <summary>
+    /// Points the user's folders (HOME, and with it ApplicationData and LocalApplicationData under
+    /// Mono) at a temporary folder before any test runs, so no test touches the real profile.
+    /// </summary>
+    public static class TestFolders
+    {
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "gc-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestFolders()
+        {
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("HOME", Home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
+        }
+
+        /// <summary>A new empty folder under the temporary home.</summary>
+        public static string Make()
+        {
+            string folder = Path.Combine(Home, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+}
