@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 
+// Tests share static state (settings, registry, the user's folders): one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
