@@ -1,7 +1,9 @@
+extern alias Encrypter;
+
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using GDesktopFilesEncrypter.Helper;
+using Encrypter::GDesktopFilesEncrypter.Helper;
 using Xunit;
 
 namespace Tests
