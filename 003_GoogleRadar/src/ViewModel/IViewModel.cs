@@ -4,7 +4,13 @@ namespace GoogleRadar.ViewModel {
     /// <summary>
     /// Базовая вьюмодель
     /// </summary>
-    public interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged {
+    /// <summary>
+    /// The view models without a model.
+    /// </summary>
+    public interface IViewModel {
+    }
+
+    public partial interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged {
         /// <summary>
         /// Модель
         /// </summary>

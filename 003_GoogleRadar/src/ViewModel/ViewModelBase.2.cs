@@ -6,8 +6,8 @@ using System.ComponentModel;
 
 
 namespace GoogleRadar.ViewModel {
-    public interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged where TModel : class {
-        TModel Model { get; set; }
+    // Model, with its attributes, is declared in IViewModel.cs.
+    public partial interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged where TModel : class {
         bool Equals(IViewModel<TModel> other);
     }
 
