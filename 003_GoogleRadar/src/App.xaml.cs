@@ -86,6 +86,8 @@ namespace GoogleRadar {
                     }
 
                     ShutDownGoogleRadar();
+                    // Like CONFIG: no tray, first check or single-instance mutex after Shutdown.
+                    return;
                 } else if (args[0].StartsWith("-install")) {
                     try {
                         if (args[0].Equals("-installWithAutostart")) {
