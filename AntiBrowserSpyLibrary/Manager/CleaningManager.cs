@@ -97,7 +97,7 @@ namespace AntiBrowserSpyLibrary.Manager
                             foreach (BrowserType browser in new[] { BrowserType.GoogleChrome, BrowserType.Firefox })
                             {
                                 if (InstallManager.IsBrowserActive(browser))
-                                    results.Add(clean && RunTraceQueries(GetSearchPageQueries(browser), false) == CleaningResult.CleaningNeeded ? CleaningResult.ColdStart : CleaningResult.NotNeeded);
+                                    results.Add(clean ? CleaningResult.ColdStart : CleaningResult.NotNeeded);
                                 else
                                     results.Add(RunTraceQueries(GetSearchPageQueries(browser), clean, onlyGoogleEntries));
                             }
@@ -311,7 +311,7 @@ namespace AntiBrowserSpyLibrary.Manager
                 foreach (TraceQuery query in queries)
                 {
                     if (!File.Exists(query.File)) continue;
-                    using (SqliteConnection connection = OpenTraceDatabase(query.File, clean))
+                    using (SqliteConnection connection = OpenTraceDatabase(query.File))
                     {
                         var ids = new List<long>();
                         using (SqliteCommand select = new SqliteCommand(query.Select, connection))
@@ -357,7 +357,8 @@ namespace AntiBrowserSpyLibrary.Manager
         private static readonly object mSqliteLock = new object();
         private static bool mSqliteReady;
 
-        private static SqliteConnection OpenTraceDatabase(string file, bool writable)
+        /// <summary>Opens an existing file; read and write, since a read-only Firefox file in WAL mode may not open.</summary>
+        private static SqliteConnection OpenTraceDatabase(string file)
         {
             // The checks run on several threads at once; SQLite is set up by the first.
             lock (mSqliteLock)
@@ -369,7 +370,7 @@ namespace AntiBrowserSpyLibrary.Manager
             var builder = new SqliteConnectionStringBuilder
             {
                 DataSource = file,
-                Mode = writable ? SqliteOpenMode.ReadWrite : SqliteOpenMode.ReadOnly,
+                Mode = SqliteOpenMode.ReadWrite,
                 Pooling = false
             };
             var connection = new SqliteConnection(builder.ToString());

@@ -2,14 +2,14 @@ using System.ComponentModel;
 
 namespace GoogleRadar.ViewModel {
     /// <summary>
-    /// Базовая вьюмодель
-    /// </summary>
-    /// <summary>
     /// The view models without a model.
     /// </summary>
     public interface IViewModel {
     }
 
+    /// <summary>
+    /// Базовая вьюмодель
+    /// </summary>
     public partial interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged {
         /// <summary>
         /// Модель
