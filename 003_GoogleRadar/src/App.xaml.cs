@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows;
 
-using AbCommons;
 using AbGui;
 using AbSettings;
 using AbSettings.Properties;
@@ -87,6 +86,8 @@ namespace GoogleRadar {
                     }
 
                     ShutDownGoogleRadar();
+                    // Like CONFIG: no tray, first check or single-instance mutex after Shutdown.
+                    return;
                 } else if (args[0].StartsWith("-install")) {
                     try {
                         if (args[0].Equals("-installWithAutostart")) {

@@ -2,9 +2,15 @@ using System.ComponentModel;
 
 namespace GoogleRadar.ViewModel {
     /// <summary>
+    /// The view models without a model.
+    /// </summary>
+    public interface IViewModel {
+    }
+
+    /// <summary>
     /// Базовая вьюмодель
     /// </summary>
-    public interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged {
+    public partial interface IViewModel<TModel> : IViewModel, INotifyPropertyChanged {
         /// <summary>
         /// Модель
         /// </summary>
