@@ -1,5 +1,5 @@
-// Stand-in for the maker's AbGui library: single-instance start and the language type of its
-// string converter.
+// Stand-in for the maker's AbGui library: single-instance start and the string converter that
+// shows a language key as its text.
 using System;
 using System.Threading;
 using System.Windows;
@@ -27,9 +27,37 @@ namespace AbGui
 
 namespace AbGui.Converters
 {
-    public static class StringToLocalizedStringFormatConverter
+    /// <summary>
+    /// Binds a language key (such as a setting's Title) to its text: the string property of that
+    /// name on the shared instance (static Instance) of the language class, else the current
+    /// language's entry, else the key itself.
+    /// </summary>
+    public class StringToLocalizedStringFormatConverter : System.Windows.Data.IValueConverter
     {
         /// <summary>The language class whose keys the converter resolves.</summary>
         public static Type DefaultLanguageTypeToApplyToConversions { get; set; }
+
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            var key = value as string;
+            if (string.IsNullOrEmpty(key)) return value;
+            var type = DefaultLanguageTypeToApplyToConversions;
+            if (type != null)
+            {
+                var instance = type.GetProperty("Instance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+                var property = type.GetProperty(key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+                if (instance != null && property != null && property.PropertyType == typeof(string))
+                {
+                    var text = (string)property.GetValue(instance.GetValue(null, null), null);
+                    if (!string.IsNullOrEmpty(text)) return text;
+                }
+            }
+            return AbSettings.G.Language.GetEntry(key) ?? key;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

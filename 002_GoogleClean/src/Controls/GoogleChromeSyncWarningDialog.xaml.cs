@@ -13,6 +13,14 @@ namespace GoogleClean.Controls
         {
             Owner = MainWindow.Instance;
             InitializeComponent();
+
+            // The XAML sets the view model; its DialogResult (set by Deactivate) closes the dialog.
+            var viewModel = (ViewModel.GoogleChromeSyncWarningDialogViewModel)DataContext;
+            viewModel.PropertyChanged += (sender, args) =>
+            {
+                if (args.PropertyName == "DialogResult")
+                    DialogResult = viewModel.DialogResult;
+            };
         }
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -18,8 +18,8 @@ namespace GoogleClean.ViewModel
     using GoogleClean.Controls.Tab;
 
     /// <summary>
-    /// View model for the desktop tab; it fetches the same browser entity as the updater tab, so
-    /// both tabs show and change the same items.
+    /// View model for the desktop tab: lists the Google Desktop entity's settings and cleanings and
+    /// runs all of them in the background.
     /// </summary>
     public class TabGoogleDesktopViewModel : ViewModelBase
     {
@@ -57,7 +57,7 @@ namespace GoogleClean.ViewModel
             InitCommands();
 
             // The entity may be null; every later use checks for that.
-            GoogleDesktop = EntityManager.Instance.GetGoogleProductByType(GoogleType.Browser);
+            GoogleDesktop = EntityManager.Instance.GetGoogleProductByType(GoogleType.Desktop);
             InitItemsSource();
 
             // This handler keeps the instance alive for as long as G does.

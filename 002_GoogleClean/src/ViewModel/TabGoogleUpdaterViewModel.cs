@@ -57,7 +57,7 @@ namespace GoogleClean.ViewModel
             InitCommands();
 
             // The entity may be null; every later use checks for that.
-            GoogleUpdater = EntityManager.Instance.GetGoogleProductByType(GoogleType.Browser);
+            GoogleUpdater = EntityManager.Instance.GetGoogleProductByType(GoogleType.Updater);
             InitItemsSource();
 
             // This handler keeps the instance alive for as long as G does.

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using GoogleClean.Bl;
-using GoogleClean.Util;
 
 namespace GoogleClean.Controls.Tab
 {

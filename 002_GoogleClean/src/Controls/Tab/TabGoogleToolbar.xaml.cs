@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using GoogleClean.Bl;
-using GoogleClean.Util;
 
 namespace GoogleClean.Controls.Tab
 {

@@ -121,7 +121,7 @@ namespace GoogleClean.View.ProcessWatcher
             ProcessTimer.Instance.Stop();
             ProcessWatcherWindow.Instance.Visibility = Visibility.Hidden;
 
-            // KillBrowserProcesses is always false here, as only the constructor sets it.
+            // KillBrowserProcesses starts false and follows the window's check box.
             var closedAllOk = BrowserCloser.CloseRunningBrowsers(KillBrowserProcesses);
             if (closedAllOk)
             {
