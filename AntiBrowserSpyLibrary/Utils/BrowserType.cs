@@ -32,7 +32,13 @@ namespace AntiBrowserSpyLibrary.Utils
         CompletionHistory,
         RecentlyVisitedUrls,
         DownloadHistory,
-        AddressBarHistory
+        AddressBarHistory,
+        History,
+        Cache,
+        DOMCookies,
+        FormCache,
+        IconCache,
+        SavedPasswords
     }
 
     /// <summary>The Google products and trace groups. Earth and GoogleEarth name one product.</summary>
@@ -54,7 +60,8 @@ namespace AntiBrowserSpyLibrary.Utils
     {
         DatabaseEntries,
         RegistryEntries,
-        SearchHistory
+        SearchHistory,
+        Cache
     }
 
     /// <summary>The answer of a cleaning check or a clean.</summary>

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using AbSettings;
+using AntiBrowserSpyLibrary.Cleaning;
+using AntiBrowserSpyLibrary.Setting;
+using AntiBrowserSpyLibrary.Utils;
+using Microsoft.Data.Sqlite;
+
+namespace AntiBrowserSpyLibrary.Manager
+{
+    /// <summary>
+    /// The cleanings the GoogleClean tabs list: the traces of the Chromium browsers' profiles
+    /// (history, cache, downloads, form data, icons, passwords, DOM storage) and the caches and
+    /// search history of Google Earth and Picasa.
+    /// </summary>
+    public static partial class CleaningManager
+    {
+        #region places
+
+        // Per profile: the database and its tables.
+        private static readonly Dictionary<BrowserCleaningType, (string File, string[] Tables)> ChromiumDatabases =
+            new Dictionary<BrowserCleaningType, (string File, string[] Tables)>
+            {
+                { BrowserCleaningType.History, ("History", new[] { "visits", "urls", "keyword_search_terms" }) },
+                { BrowserCleaningType.DownloadHistory, ("History", new[] { "downloads", "downloads_url_chains" }) },
+                { BrowserCleaningType.FormCache, ("Web Data", new[] { "autofill" }) },
+                { BrowserCleaningType.IconCache, ("Favicons", new[] { "favicons", "favicon_bitmaps", "icon_mapping" }) },
+                { BrowserCleaningType.SavedPasswords, ("Login Data", new[] { "logins" }) }
+            };
+
+        // Per profile: the folder whose files are the traces.
+        private static readonly Dictionary<BrowserCleaningType, string> ChromiumFolders = new Dictionary<BrowserCleaningType, string>
+        {
+            { BrowserCleaningType.Cache, "Cache" },
+            { BrowserCleaningType.DOMCookies, "Local Storage" }
+        };
+
+        private static string LocalData { get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData); } }
+
+        #endregion
+
+        #region browsers
+
+        /// <summary>
+        /// Whether a Chromium browser's profiles hold these traces; ColdStart while it runs,
+        /// NotNeeded for what is not a cleaning of this library.
+        /// </summary>
+        internal static CleaningResult CheckEntityCleaning(BrowserType browser, BrowserCleaningType cleaningType)
+        {
+            if (!IsChromiumCleaning(browser, cleaningType)) return CleaningResult.NotNeeded;
+            if (InstallManager.IsBrowserActive(browser)) return CleaningResult.ColdStart;
+            return Run(() => BrowserPaths.GetProfileFolders(browser).Sum(profile => ChromiumTraces(profile, cleaningType, false)) > 0
+                ? CleaningResult.CleaningNeeded
+                : CleaningResult.NotNeeded);
+        }
+
+        /// <summary>Removes the traces from every profile; with onlyWhenClosed nothing is touched while the browser runs (ColdStart).</summary>
+        internal static CleaningResult CleanEntityCleaning(BrowserType browser, BrowserCleaningType cleaningType, bool onlyWhenClosed)
+        {
+            if (!IsChromiumCleaning(browser, cleaningType)) return CleaningResult.NotNeeded;
+            if (onlyWhenClosed && InstallManager.IsBrowserActive(browser)) return CleaningResult.ColdStart;
+            return Run(() =>
+            {
+                foreach (string profile in BrowserPaths.GetProfileFolders(browser)) ChromiumTraces(profile, cleaningType, true);
+                return CleaningResult.Success;
+            });
+        }
+
+        /// <summary>
+        /// Whether a clean of this kind is recommended: the settings wizard's answers decide for
+        /// saved passwords (kept or not), the browser history and the YouTube history.
+        /// </summary>
+        public static bool IsCleaningRecommended(BrowserCleaningType cleaningType)
+        {
+            switch (cleaningType)
+            {
+                case BrowserCleaningType.SavedPasswords:
+                    return !SuggestionManager.GetSuggestedSettingState(SettingType.AlwaysKeepGooglePassword);
+                case BrowserCleaningType.History:
+                    return SuggestionManager.GetSuggestedSettingState(SettingType.DeleteGoogleHistory);
+                case BrowserCleaningType.YouTube:
+                    return SuggestionManager.GetSuggestedSettingState(SettingType.YouTubeClearHistory);
+                default:
+                    return true;
+            }
+        }
+
+        private static bool IsChromiumCleaning(BrowserType browser, BrowserCleaningType cleaningType)
+        {
+            return BrowserPaths.IsChromium(browser) && (ChromiumDatabases.ContainsKey(cleaningType) || ChromiumFolders.ContainsKey(cleaningType));
+        }
+
+        /// <summary>Counts the traces of one profile; deletes them too when asked.</summary>
+        private static long ChromiumTraces(string profile, BrowserCleaningType cleaningType, bool delete)
+        {
+            (string File, string[] Tables) database;
+            if (ChromiumDatabases.TryGetValue(cleaningType, out database))
+            {
+                string file = Path.Combine(profile, database.File);
+                long rows = TraceStore.CountRows(file, database.Tables);
+                if (delete && rows > 0) TraceStore.DeleteRows(file, database.Tables);
+                return rows;
+            }
+            string folder = Path.Combine(profile, ChromiumFolders[cleaningType]);
+            int files = TraceStore.CountFiles(folder, "*");
+            if (delete && files > 0) TraceStore.DeleteFiles(folder, "*");
+            return files;
+        }
+
+        #endregion
+
+        #region Google programs
+
+        /// <summary>Whether Google Earth's or Picasa's cache or Google Earth's search history holds entries.</summary>
+        internal static CleaningResult CheckEntityCleaning(GoogleType product, Actions action)
+        {
+            if (GoogleTraces(product, action, false) == null) return CleaningResult.NotNeeded;
+            return Run(() => GoogleTraces(product, action, false) > 0 ? CleaningResult.CleaningNeeded : CleaningResult.NotNeeded);
+        }
+
+        /// <summary>Removes Google Earth's or Picasa's cache or Google Earth's search history.</summary>
+        internal static CleaningResult CleanEntityCleaning(GoogleType product, Actions action, bool onlyWhenClosed)
+        {
+            if (GoogleTraces(product, action, false) == null) return CleaningResult.NotNeeded;
+            return Run(() =>
+            {
+                GoogleTraces(product, action, true);
+                return CleaningResult.Success;
+            });
+        }
+
+        /// <summary>Counts (and deletes when asked) a program's traces; null when it has none of this kind.</summary>
+        private static long? GoogleTraces(GoogleType product, Actions action, bool delete)
+        {
+            string folder = null, pattern = null;
+            if (product == GoogleType.Earth && action == Actions.Cache)
+            {
+                folder = Path.Combine(LocalData, "Google", "GoogleEarth");
+                pattern = "dbCache*";
+            }
+            else if (product == GoogleType.Picasa && action == Actions.Cache)
+            {
+                folder = Path.Combine(LocalData, "Google", "Picasa2", "db3");
+                pattern = "*";
+            }
+            else if (product == GoogleType.Earth && action == Actions.SearchHistory)
+            {
+                string key = GoogleProductSettings.GetKeyPath(product) + @"\SearchHistory";
+                int values = TraceStore.CountRegistryValues(key);
+                if (delete && values > 0) TraceStore.DeleteRegistryKey(key);
+                return values;
+            }
+            else
+            {
+                return null;
+            }
+            int files = TraceStore.CountFiles(folder, pattern);
+            if (delete && files > 0) TraceStore.DeleteFiles(folder, pattern);
+            return files;
+        }
+
+        #endregion
+
+        /// <summary>A place that cannot be read or written answers Error.</summary>
+        private static CleaningResult Run(Func<CleaningResult> action)
+        {
+            try
+            {
+                return action();
+            }
+            catch (Exception e) when (e is SqliteException || e is IOException || e is UnauthorizedAccessException
+                                      || e is System.Security.SecurityException)
+            {
+                G.log(e);
+                return CleaningResult.Error;
+            }
+        }
+    }
+}
