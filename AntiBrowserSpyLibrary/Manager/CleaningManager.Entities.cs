@@ -116,14 +116,14 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>Whether Google Earth's or Picasa's cache or Google Earth's search history holds entries.</summary>
         internal static CleaningResult CheckEntityCleaning(GoogleType product, Actions action)
         {
-            if (GoogleTraces(product, action, false) == null) return CleaningResult.NotNeeded;
+            if (!IsGoogleCleaning(product, action)) return CleaningResult.NotNeeded;
             return Run(() => GoogleTraces(product, action, false) > 0 ? CleaningResult.CleaningNeeded : CleaningResult.NotNeeded);
         }
 
         /// <summary>Removes Google Earth's or Picasa's cache or Google Earth's search history.</summary>
         internal static CleaningResult CleanEntityCleaning(GoogleType product, Actions action, bool onlyWhenClosed)
         {
-            if (GoogleTraces(product, action, false) == null) return CleaningResult.NotNeeded;
+            if (!IsGoogleCleaning(product, action)) return CleaningResult.NotNeeded;
             return Run(() =>
             {
                 GoogleTraces(product, action, true);
@@ -131,31 +131,26 @@ namespace AntiBrowserSpyLibrary.Manager
             });
         }
 
-        /// <summary>Counts (and deletes when asked) a program's traces; null when it has none of this kind.</summary>
-        private static long? GoogleTraces(GoogleType product, Actions action, bool delete)
+        private static bool IsGoogleCleaning(GoogleType product, Actions action)
         {
-            string folder = null, pattern = null;
-            if (product == GoogleType.Earth && action == Actions.Cache)
-            {
-                folder = Path.Combine(LocalData, "Google", "GoogleEarth");
-                pattern = "dbCache*";
-            }
-            else if (product == GoogleType.Picasa && action == Actions.Cache)
-            {
-                folder = Path.Combine(LocalData, "Google", "Picasa2", "db3");
-                pattern = "*";
-            }
-            else if (product == GoogleType.Earth && action == Actions.SearchHistory)
+            return (product == GoogleType.Earth && (action == Actions.Cache || action == Actions.SearchHistory))
+                   || (product == GoogleType.Picasa && action == Actions.Cache);
+        }
+
+        /// <summary>Counts a program's traces of this kind; deletes them too when asked.</summary>
+        private static long GoogleTraces(GoogleType product, Actions action, bool delete)
+        {
+            if (action == Actions.SearchHistory)
             {
                 string key = GoogleProductSettings.GetKeyPath(product) + @"\SearchHistory";
                 int values = TraceStore.CountRegistryValues(key);
                 if (delete && values > 0) TraceStore.DeleteRegistryKey(key);
                 return values;
             }
-            else
-            {
-                return null;
-            }
+            string folder = product == GoogleType.Earth
+                ? Path.Combine(LocalData, "Google", "GoogleEarth")
+                : Path.Combine(LocalData, "Google", "Picasa2", "db3");
+            string pattern = product == GoogleType.Earth ? "dbCache*" : "*";
             int files = TraceStore.CountFiles(folder, pattern);
             if (delete && files > 0) TraceStore.DeleteFiles(folder, pattern);
             return files;
