@@ -32,7 +32,7 @@ namespace AntiBrowserSpyLibrary.Manager
                 case BrowserCleaningType.AddressBarHistory:
                     return RunTraceQueries(GetTraceQueries(browser, cleaningType), false);
                 default:
-                    return CleaningResult.NotNeeded;
+                    return CheckEntityCleaning(browser, cleaningType);
             }
         }
 
@@ -54,7 +54,7 @@ namespace AntiBrowserSpyLibrary.Manager
                 case BrowserCleaningType.AddressBarHistory:
                     return RunTraceQueries(GetTraceQueries(browser, cleaningType), true, onlyGoogleEntries);
                 default:
-                    return CleaningResult.NotNeeded;
+                    return CleanEntityCleaning(browser, cleaningType, onlyGoogleEntries);
             }
         }
 
@@ -106,7 +106,7 @@ namespace AntiBrowserSpyLibrary.Manager
                             return CleaningResult.NotNeeded;
                     }
                 default:
-                    return CleaningResult.NotNeeded;
+                    return clean ? CleanEntityCleaning(googleType, action, onlyGoogleEntries) : CheckEntityCleaning(googleType, action);
             }
         }
 
