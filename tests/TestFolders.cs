@@ -16,6 +16,10 @@ namespace Tests
 
         static TestFolders()
         {
+            // The registry of the test host's own home (test.runsettings) starts empty.
+            string home = Environment.GetEnvironmentVariable("HOME");
+            if (home != null && home.EndsWith("gc-tests-home") && Directory.Exists(Path.Combine(home, ".mono")))
+                Directory.Delete(Path.Combine(home, ".mono"), true);
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
