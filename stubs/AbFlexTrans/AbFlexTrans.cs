@@ -22,12 +22,18 @@ namespace AbFlexTrans
         public string LanguageCultureName { get; set; }
         public Dictionary<string, string> Entries { get; private set; }
 
-        /// <summary>The text of the key with the arguments filled into its {0}, {1}...; null when the key is missing.</summary>
+        /// <summary>
+        /// The text of the key with the arguments filled into its {0}, {1}... and its %1, %2...
+        /// markers; null when the key is missing.
+        /// </summary>
         public string GetEntry(string key, params object[] args)
         {
             string value;
             if (key == null || !Entries.TryGetValue(key, out value) || value == null) return null;
-            return args == null || args.Length == 0 ? value : string.Format(value, args);
+            if (args == null || args.Length == 0) return value;
+            value = string.Format(value, args);
+            for (int i = args.Length; i >= 1; i--) value = value.Replace("%" + i, Convert.ToString(args[i - 1]));
+            return value;
         }
 
         public override string ToString()

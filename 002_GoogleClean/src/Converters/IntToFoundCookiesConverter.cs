@@ -36,6 +36,7 @@ namespace GoogleClean.Converters
       // if it changes at runtime.
       rich.SetResourceReference(Control.ForegroundProperty, "GC_Black");
       var para = new Paragraph();
+      // The parameter names the tab's texts: "Google" (GoogleCookiesFound0...) or "YouTube".
       if (i < 0)
       {
         // Negative counts get their own message and show no number.
@@ -43,11 +44,11 @@ namespace GoogleClean.Converters
       }
       else if (i == 0)
       {
-        para.AddTranslation("CookiesFound0", C.L);
+        para.AddTranslation(parameter + "CookiesFound0", C.L);
       }
       else if (i == 1)
       {
-        para.AddTranslation("CookiesFound21", C.L);
+        para.AddTranslation(parameter + "CookiesFound21", C.L);
         para.AddString(" ");
         // Invariant culture keeps the digits the same whatever the UI language; only the
         // surrounding words are localized.
@@ -56,18 +57,18 @@ namespace GoogleClean.Converters
         iRun.TextDecorations.Add(TextDecorations.Underline);
         para.Inlines.Add(iRun);
         para.AddString(" ");
-        para.AddTranslation("CookiesFound22", C.L);
+        para.AddTranslation(parameter + "CookiesFound22", C.L);
       }
       else
       {
-        para.AddTranslation("CookiesFound11", C.L);
+        para.AddTranslation(parameter + "CookiesFound11", C.L);
         para.AddString(" ");
         var iRun = new Run(i.ToString(CultureInfo.InvariantCulture));
         iRun.SetResourceReference(TextElement.ForegroundProperty, "GC_Red");
         iRun.TextDecorations.Add(TextDecorations.Underline);
         para.Inlines.Add(iRun);
         para.AddString(" ");
-        para.AddTranslation("CookiesFound12", C.L);
+        para.AddTranslation(parameter + "CookiesFound12", C.L);
       }
       doc.Blocks.Add(para);
       rich.Document = doc;

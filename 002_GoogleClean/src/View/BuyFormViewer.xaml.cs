@@ -74,6 +74,19 @@ namespace GoogleClean.View
             ProgressBar.Value = remainingDays;
         }
 
+        /// <summary>Opens the shop page of the current language (settings BuyLink_en, BuyLink_de).</summary>
+        private void BuyButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                AbCommons.Internet.InternetTools.OpenURL(C.L.GetBuyLink());
+            }
+            catch (Exception ex)
+            {
+                G.log(ex);
+            }
+        }
+
         #region Close Button and move Window
 
         private void TextBlock_MouseDown(object sender, MouseButtonEventArgs e)

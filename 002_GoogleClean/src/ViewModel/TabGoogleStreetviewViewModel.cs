@@ -30,8 +30,9 @@ namespace GoogleClean.ViewModel
     {
         #region consts
 
-        private const String TemplateAddress = "http://www.obrotia.de/api/gc.streetview.tpl";
-        private const String PlaintextTemplateAddress = "http://www.obrotia.de/api/gc.streetview.plain.tpl";
+        // Settings: the maker's server can't be reached; they point at the stand-in server.
+        private static readonly String TemplateAddress = C.S.StreetviewTemplateUrl;
+        private static readonly String PlaintextTemplateAddress = C.S.StreetviewPlainTemplateUrl;
 
         #endregion
 

@@ -39,7 +39,7 @@ namespace GoogleClean.Controls.Tab
         /// The [[STREET]] and [[CITY]] placeholders are replaced in ValidateMapInput with escaped
         /// values.
         /// </summary>
-        private const string MapUrl = @"http://www.obrotia.de/api/map/map2.php?street=[[STREET]]&city=[[CITY]]";
+        private static readonly string MapUrl = C.S.StreetviewMapUrl + "?street=[[STREET]]&city=[[CITY]]";
 
         public readonly WebBrowserOverlay WebBrowserOverlay;
         
@@ -54,7 +54,7 @@ namespace GoogleClean.Controls.Tab
 
             // The overlay is tied to WebBrowserPlacementTarget, which lives on the second form
             // step. The overlay's timer is started and stopped with that step in ShowFormTab.
-            WebBrowserOverlay = new WebBrowserOverlay(WebBrowserPlacementTarget, "http://www.obrotia.de/api/map/map2.php");
+            WebBrowserOverlay = new WebBrowserOverlay(WebBrowserPlacementTarget, C.S.StreetviewMapUrl);
         }
 
         public void ShowTab(int pos)
