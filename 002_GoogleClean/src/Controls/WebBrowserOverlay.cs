@@ -24,6 +24,7 @@ namespace GoogleClean.Controls
         private readonly WebBrowser mWebBrowser;
         private string mUrl;
         private bool mNavigated;
+        private bool mClosed;
 
         /// <summary>
         /// While running (the Street View address step), keeps the overlay on its placeholder and
@@ -52,6 +53,9 @@ namespace GoogleClean.Controls
             sOverlays[placementTarget] = this;
             Closed += (sender, args) =>
             {
+                mClosed = true;
+                Timer.Stop();
+                mPlacementTarget.IsVisibleChanged -= PlacementTargetOnIsVisibleChanged;
                 WebBrowserOverlay current;
                 if (sOverlays.TryGetValue(placementTarget, out current) && current == this) sOverlays.Remove(placementTarget);
             };
@@ -68,7 +72,7 @@ namespace GoogleClean.Controls
         /// <summary>Puts the overlay over the placeholder; does nothing while the placeholder is hidden.</summary>
         public void OnSizeLocationChanged()
         {
-            if (!mPlacementTarget.IsVisible || PresentationSource.FromVisual(mPlacementTarget) == null) return;
+            if (mClosed || !mPlacementTarget.IsVisible || PresentationSource.FromVisual(mPlacementTarget) == null) return;
 
             Point topLeft = mPlacementTarget.PointToScreen(new Point(0, 0));
             Point bottomRight = mPlacementTarget.PointToScreen(new Point(mPlacementTarget.ActualWidth, mPlacementTarget.ActualHeight));
