@@ -21,6 +21,11 @@ namespace Tests
     {
         private readonly string mFolder = TestFolders.Make();
 
+        public EntityTests()
+        {
+            TestFolders.NewUser();
+        }
+
         /// <summary>A made-up Chrome profile with Preferences (autofill on, one foreign value).</summary>
         private static string MakeChromeProfile()
         {

@@ -19,7 +19,7 @@ namespace Tests
     {
         public GoogleRadarTests()
         {
-            TestFolders.Make();
+            TestFolders.NewUser();
         }
 
         private static string Local { get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData); } }

@@ -24,6 +24,15 @@ namespace Tests
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
+            // As each program's start does, before anything reads the per-user settings.
+            AbSettings.Properties.Settings.Default.AppName = "GoogleClean";
+        }
+
+        /// <summary>Empties the user's folders, so a test's made-up profiles start from nothing.</summary>
+        public static void NewUser()
+        {
+            foreach (string folder in new[] { Path.Combine(Home, ".config"), Path.Combine(Home, ".local") })
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
 
         /// <summary>A new empty folder under the temporary home.</summary>

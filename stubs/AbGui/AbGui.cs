@@ -32,11 +32,8 @@ namespace AbGui.Converters
     /// name on the shared instance (static Instance) of the language class, else the current
     /// language's entry, else the key itself.
     /// </summary>
-    public class StringToLocalizedStringFormatConverter : System.Windows.Data.IValueConverter
+    public class StringToLocalizedStringFormatConverter : LocalizedStringConverterBase, System.Windows.Data.IValueConverter
     {
-        /// <summary>The language class whose keys the converter resolves.</summary>
-        public static Type DefaultLanguageTypeToApplyToConversions { get; set; }
-
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             var key = value as string;
@@ -59,5 +56,15 @@ namespace AbGui.Converters
         {
             throw new NotSupportedException();
         }
+    }
+
+    /// <summary>
+    /// Keeps the converter's language class apart from the converter, so that a language class
+    /// can name it without loading WPF (the tests run where WPF does not).
+    /// </summary>
+    public abstract class LocalizedStringConverterBase
+    {
+        /// <summary>The language class whose keys the converter resolves.</summary>
+        public static Type DefaultLanguageTypeToApplyToConversions { get; set; }
     }
 }
