@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows;
 
+using AbCommons;
 using AbGui;
 using AbSettings;
 using AbSettings.Properties;

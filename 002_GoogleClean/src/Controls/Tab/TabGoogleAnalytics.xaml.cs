@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using GoogleClean.Bl;
+using GoogleClean.Util;
 
 namespace GoogleClean.Controls.Tab
 {

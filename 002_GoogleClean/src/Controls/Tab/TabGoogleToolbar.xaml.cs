@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using GoogleClean.Bl;
+using GoogleClean.Util;
 
 namespace GoogleClean.Controls.Tab
 {
