@@ -1,3 +1,5 @@
+extern alias GoogleCleanApp;
+
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -66,6 +68,17 @@ namespace Tests
 
             CookieManager.UnProtectCookies(CookieManager.GetProtectedCookieList(BrowserType.GoogleChrome), BrowserType.GoogleChrome);
             Assert.Equal(new[] { ".google.com" }, CookieManager.RefreshAndGetCookieLists(BrowserType.GoogleChrome).Select(i => i.Source));
+        }
+
+        [Fact]
+        public void CookieManagerListsAndDeletesTheGoogleCookies()
+        {
+            var manager = new GoogleCleanApp::GoogleClean.ViewModel.CookieManagerViewModel(BrowserType.GoogleChrome, BrowserCleaningType.GoogleAccount);
+            Assert.Equal(new[] { ".google.com" }, manager.CookieList.Select(i => i.Source));
+
+            manager.DeleteUnprotectedCookiesButton.Execute(null);
+            Assert.Empty(manager.CookieList);
+            Assert.Equal(new[] { ".youtube.com", ".youtube.com", "example.org", "www.youtube.com" }, ReadHosts(mChrome, "cookies", "host_key"));
         }
 
         [Fact]

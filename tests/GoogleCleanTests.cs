@@ -49,11 +49,14 @@ namespace Tests
         [Fact]
         public void LanguageTextsFollowTheChosenLanguage()
         {
-            G.Language = G.GetLanguages().First(l => l.LanguageCultureName == "en");
+            // The language box of the general settings tab.
+            var settings = new GC.ViewModel.TabGeneralSettingsViewModel();
+            settings.Selected = settings.Languages.First(l => l.LanguageInfo.LanguageCultureName == "en");
             Assert.Equal("Google Delete Form", GC.C.L.TabSearch);
             Assert.False(GC.C.L.IsGerman());
 
-            G.Language = G.GetLanguages().First(l => l.LanguageCultureName == "de");
+            settings.Selected = settings.Languages.First(l => l.LanguageInfo.LanguageCultureName == "de");
+            Assert.Equal("de", settings.Selected.LanguageInfo.LanguageCultureName);
             Assert.Equal("Google Löschantrag", GC.C.L.TabSearch);
             Assert.Equal("Es wurden keine YouTube-Cookies gefunden.", GC.C.L.YouTubeCookiesFound0);
             Assert.True(GC.C.L.IsGerman());
