@@ -189,7 +189,7 @@ namespace GoogleRadar.ViewModel {
             mTimerCheckForTraces.Start();
 
             // first check
-            mTracesManager.PerformCheck();
+            mTracesManager.CheckGoogleTracesExist();
 
             Microsoft.Win32.SystemEvents.SessionEnding += WindowsSessionEnding;
 
