@@ -194,13 +194,15 @@ namespace Tests
                 Assert.True(SettingManager.SetUserAgentSetting(BrowserType.Chrome, true));
                 Assert.True(SettingManager.SetUserAgentSetting(BrowserType.Firefox, true));
                 Assert.Contains("reduce-user-agent@1", File.ReadAllText(localState));
-                Assert.Contains("general.useragent.override", File.ReadAllText(Path.Combine(FirefoxProfile, "user.js")));
+                string userJs = Path.Combine(FirefoxProfile, "user.js");
+                Assert.Contains("general.useragent.override", File.ReadAllText(userJs));
+                File.AppendAllText(prefs, File.ReadAllText(userJs)); // Firefox keeps the mask's value in prefs.js
 
                 SettingManager.SetUserAgentSetting(BrowserType.Chrome, false);
                 SettingManager.SetUserAgentSetting(BrowserType.Firefox, false);
                 Assert.Equal("{\"browser\":{\"enabled_labs_experiments\":[\"other@1\"]}}", File.ReadAllText(localState));
-                Assert.Empty(File.ReadAllLines(Path.Combine(FirefoxProfile, "user.js")));
-                Assert.Equal(new[] { "user_pref(\"other\", 1);" }, File.ReadAllLines(prefs));
+                Assert.False(File.Exists(userJs));
+                Assert.Equal(new[] { "user_pref(\"general.useragent.override\", \"x\");", "user_pref(\"other\", 1);" }, File.ReadAllLines(prefs));
             }
             finally
             {

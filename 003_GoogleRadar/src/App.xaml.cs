@@ -76,6 +76,8 @@ namespace GoogleRadar {
             if (args.Length == 1) {
                 if (args[0].Equals("CONFIG")) {
                     ConfigWindow configWindow = new ConfigWindow();
+                    // Its close button only hides it (for the tray); here hiding it ends the program.
+                    configWindow.IsVisibleChanged += (s, a) => { if (!configWindow.IsVisible) Shutdown(); };
                     configWindow.Show();
                     return;
                 } else if (args[0].Equals("-uninstall")) {

@@ -51,8 +51,9 @@ namespace AntiBrowserSpyLibrary.Manager
         }
 
         /// <summary>
-        /// On: the override line in user.js (read at each start). Off: the line goes from user.js and
-        /// from prefs.js, where Firefox keeps the value it last used.
+        /// On: the mask's override line in user.js (read at each start). Off: the mask's line goes from
+        /// user.js and from prefs.js, where Firefox keeps the value it last used; the user's own
+        /// override stays, and a user.js left with nothing else is deleted.
         /// </summary>
         private static bool SetFirefoxUserAgent(bool enable)
         {
@@ -63,8 +64,10 @@ namespace AntiBrowserSpyLibrary.Manager
                 List<string> lines = RemoveFirefoxUserAgentLines(userJs);
                 if (enable)
                     lines.Add("user_pref(\"" + FirefoxUserAgentPref + "\", \"" + FirefoxMaskedUserAgent + "\");");
-                if (enable || File.Exists(userJs))
+                if (enable || lines.Count > 0)
                     File.WriteAllLines(userJs, lines);
+                else
+                    File.Delete(userJs);
                 if (!enable)
                 {
                     string prefsJs = Path.Combine(profile, "prefs.js");
@@ -78,7 +81,7 @@ namespace AntiBrowserSpyLibrary.Manager
         private static List<string> RemoveFirefoxUserAgentLines(string file)
         {
             if (!File.Exists(file)) return new List<string>();
-            return File.ReadAllLines(file).Where(line => !(line.TrimStart().StartsWith("user_pref(") && line.Contains("\"" + FirefoxUserAgentPref + "\""))).ToList();
+            return File.ReadAllLines(file).Where(line => !(line.TrimStart().StartsWith("user_pref(") && line.Contains("\"" + FirefoxUserAgentPref + "\"") && line.Contains(FirefoxMaskedUserAgent))).ToList();
         }
 
         /// <summary>Adds the flag to or removes it from browser.enabled_labs_experiments in Local State.</summary>

@@ -188,8 +188,9 @@ namespace GoogleRadar.ViewModel {
             mTimerToTray.Start();
             mTimerCheckForTraces.Start();
 
-            // first check
-            mTracesManager.CheckGoogleTracesExist();
+            // first check, once the dispatcher is idle: the view model is made inside the window's
+            // InitializeComponent, and its dialog needs the shown and loaded tray window
+            System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(mTracesManager.CheckGoogleTracesExist), System.Windows.Threading.DispatcherPriority.ApplicationIdle);
 
             Microsoft.Win32.SystemEvents.SessionEnding += WindowsSessionEnding;
 
