@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using AbSettings;
+using AntiBrowserSpyLibrary.Cookies;
 using AntiBrowserSpyLibrary.Manager;
 using AntiBrowserSpyLibrary.Utils;
 using Microsoft.Data.Sqlite;
@@ -19,16 +20,20 @@ namespace Tests
         private static readonly string Local = Path.Combine(TestFolders.Home, ".local", "share");
         private static readonly string Roaming = Path.Combine(TestFolders.Home, ".config");
         private readonly string mChrome = Path.Combine(Local, "Google", "Chrome", "User Data", "Default", "Cookies");
+        private readonly string mFirefoxA = Path.Combine(Roaming, "Mozilla", "Firefox", "Profiles", "a.default", "cookies.sqlite");
+        private readonly string mFirefoxB = Path.Combine(Roaming, "Mozilla", "Firefox", "Profiles", "b.work", "cookies.sqlite");
 
-        /// <summary>Chrome: 3 YouTube cookies of 5; Firefox: 1 + 1 YouTube cookies in two profiles; nothing protected.</summary>
+        /// <summary>
+        /// Chrome: 3 YouTube and 1 Google cookies of 5; Firefox: 1 + 1 YouTube and 1 + 1 Google
+        /// cookies in two profiles; no Flash Player; nothing protected.
+        /// </summary>
         public CookieTests()
         {
-            foreach (string folder in new[] { Path.Combine(Local, "Google"), Path.Combine(Roaming, "Mozilla") })
+            foreach (string folder in new[] { Path.Combine(Local, "Google"), Path.Combine(Roaming, "Mozilla"), Path.Combine(Roaming, "Macromedia") })
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             MakeStore(mChrome, "cookies", "host_key", ".youtube.com", ".youtube.com", "www.youtube.com", ".google.com", "example.org");
-            string profiles = Path.Combine(Roaming, "Mozilla", "Firefox", "Profiles");
-            MakeStore(Path.Combine(profiles, "a.default", "cookies.sqlite"), "moz_cookies", "host", ".youtube.com", ".google.com", ".notyoutube.com");
-            MakeStore(Path.Combine(profiles, "b.work", "cookies.sqlite"), "moz_cookies", "host", "m.youtube.com");
+            MakeStore(mFirefoxA, "moz_cookies", "host", ".youtube.com", ".google.com", ".notyoutube.com");
+            MakeStore(mFirefoxB, "moz_cookies", "host", "m.youtube.com", "accounts.google.com", "mygooglefan.org");
             foreach (BrowserType browser in new[] { BrowserType.GoogleChrome, BrowserType.Firefox })
                 CookieManager.UnProtectCookies(CookieManager.GetProtectedCookieList(browser), browser);
         }
@@ -81,13 +86,55 @@ namespace Tests
             Assert.Equal(new[] { ".youtube.com", ".youtube.com", "example.org", "www.youtube.com" }, ReadHosts(mChrome, "cookies", "host_key"));
         }
 
+        /// <summary>The calls of the Google cookies tab: its counts, each browser's and Flash's delete.</summary>
         [Fact]
-        public void NoProfileOrUnreadableStoreGivesMinusOne()
+        public void GoogleTabCountsAndDeletesTheUnprotectedGoogleCookiesOnly()
+        {
+            string flash = Path.Combine(Roaming, "Macromedia", "Flash Player", "#SharedObjects", "X1");
+            foreach (string host in new[] { "www.google.com", "www.youtube.com" })
+            {
+                Directory.CreateDirectory(Path.Combine(flash, host));
+                File.WriteAllText(Path.Combine(flash, host, "s.sol"), "");
+            }
+            CookieManager.ProtectCookies(new[] { new CookieListItem { Source = ".google.com" } }, BrowserType.Firefox);
+
+            Dictionary<BrowserType, int> counts = CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType.GoogleAccount);
+            Assert.Equal(new[] { BrowserType.GoogleChrome, BrowserType.Firefox, BrowserType.AdobeFlash }, counts.Keys.ToArray());
+            Assert.Equal(new[] { 1, 1, 1 }, counts.Values.ToArray());
+
+            Assert.Equal(CleaningResult.Success, CookieManager.CleanGoogleCookies(BrowserType.GoogleChrome));
+            Assert.Equal(CleaningResult.Success, CookieManager.CleanGoogleCookies(BrowserType.Firefox));
+            Assert.Equal(CleaningResult.Success, CookieManager.CleanGoogleFlashCookies());
+            Assert.Equal(0, CookieManager.IsGoogleCookiesCleanupNeeded(BrowserType.GoogleChrome));
+            Assert.Equal(new[] { ".youtube.com", ".youtube.com", "example.org", "www.youtube.com" }, ReadHosts(mChrome, "cookies", "host_key"));
+            Assert.Equal(new[] { ".google.com", ".notyoutube.com", ".youtube.com" }, ReadHosts(mFirefoxA, "moz_cookies", "host"));
+            Assert.Equal(new[] { "m.youtube.com", "mygooglefan.org" }, ReadHosts(mFirefoxB, "moz_cookies", "host"));
+            Assert.Equal(new[] { "www.youtube.com" }, Directory.GetDirectories(flash).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void GoogleHostRule()
+        {
+            foreach (string host in new[] { "www.google.de", "mail.google.com", "accounts.google.com", "google.co.uk", "google.com.au", ".google.com" })
+                Assert.True(CookieManager.IsGoogleHost(host), host);
+            foreach (string host in new[] { "mygooglefan.org", "google.example.org" })
+                Assert.False(CookieManager.IsGoogleHost(host), host);
+        }
+
+        [Fact]
+        public void UnreadableStoreIsSkippedAndNoReadableStoreGivesMinusOne()
         {
             Assert.Equal(-1, CookieManager.IsYouTubeCookiesCleanupNeeded(BrowserType.MicrosoftEdge));
             File.WriteAllText(mChrome, "not a database");
             Assert.Equal(-1, CookieManager.IsYouTubeCookiesCleanupNeeded(BrowserType.GoogleChrome));
             Assert.Empty(CookieManager.RefreshAndGetCookieLists(BrowserType.GoogleChrome));
+
+            // A damaged Firefox profile beside a good one: the good one is counted, listed and cleaned.
+            File.WriteAllText(mFirefoxB, "not a database");
+            Assert.Equal(1, CookieManager.IsGoogleCookiesCleanupNeeded(BrowserType.Firefox));
+            Assert.Contains(".google.com", CookieManager.RefreshAndGetCookieLists(BrowserType.Firefox).Select(i => i.Source));
+            CookieManager.CleanGoogleCookies(BrowserType.Firefox);
+            Assert.Equal(new[] { ".notyoutube.com", ".youtube.com" }, ReadHosts(mFirefoxA, "moz_cookies", "host"));
         }
 
         private static void MakeStore(string file, string table, string column, params string[] hosts)

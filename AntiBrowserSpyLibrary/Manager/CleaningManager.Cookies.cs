@@ -7,14 +7,15 @@ namespace AntiBrowserSpyLibrary.Manager
     {
         /// <summary>
         /// For Cookies: each installed browser's number of YouTube cookies (-1 while it runs or its
-        /// store can't be read), and Adobe Flash's number of YouTube shared objects. The keys are
-        /// the seven BrowserType names the YouTube cookies tab switches on. Other cleaning types
-        /// have no counts and give an empty dictionary.
+        /// store can't be read), and Adobe Flash's number of YouTube shared objects; for
+        /// GoogleAccount the same of Google cookies. The keys are the seven BrowserType names the
+        /// cookie tabs switch on. Other cleaning types have no counts and give an empty dictionary.
         /// </summary>
         public static Dictionary<BrowserType, int> CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType cleaningType)
         {
             var counts = new Dictionary<BrowserType, int>();
-            if (cleaningType != BrowserCleaningType.Cookies) return counts;
+            bool google = cleaningType == BrowserCleaningType.GoogleAccount;
+            if (cleaningType != BrowserCleaningType.Cookies && !google) return counts;
             BrowserType[] browsers =
             {
                 BrowserType.GoogleChrome, BrowserType.Firefox, BrowserType.MicrosoftInternetExplorer,
@@ -22,8 +23,8 @@ namespace AntiBrowserSpyLibrary.Manager
             };
             foreach (BrowserType browser in browsers)
                 if (InstallManager.IsBrowserInstalled(browser))
-                    counts[browser] = CookieManager.IsYouTubeCookiesCleanupNeeded(browser);
-            counts[BrowserType.AdobeFlash] = CookieManager.IsYoutubeFlashCookiesCleanNeeded();
+                    counts[browser] = google ? CookieManager.IsGoogleCookiesCleanupNeeded(browser) : CookieManager.IsYouTubeCookiesCleanupNeeded(browser);
+            counts[BrowserType.AdobeFlash] = google ? CookieManager.IsGoogleFlashCookiesCleanNeeded() : CookieManager.IsYoutubeFlashCookiesCleanNeeded();
             return counts;
         }
     }

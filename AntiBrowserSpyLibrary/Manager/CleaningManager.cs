@@ -382,13 +382,12 @@ namespace AntiBrowserSpyLibrary.Manager
 
         #region Google addresses
 
-        /// <summary>True when a label of the host (not the last one) is "google": www.google.com, google.co.uk, mail.google.com.</summary>
+        /// <summary>True when the host is a Google host (CookieManager.IsGoogleHost): www.google.com, google.co.uk, mail.google.com.</summary>
         private static bool IsGoogleUrl(string url)
         {
             Uri uri;
             if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || string.IsNullOrEmpty(uri.Host)) return false;
-            string[] labels = uri.Host.ToLowerInvariant().Split('.');
-            return Array.IndexOf(labels, "google", 0, labels.Length - 1) >= 0;
+            return CookieManager.IsGoogleHost(uri.Host);
         }
 
         /// <summary>A Google search result page: /search, or a query (q=) in the address or its fragment.</summary>

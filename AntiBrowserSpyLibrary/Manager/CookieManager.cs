@@ -80,21 +80,12 @@ namespace AntiBrowserSpyLibrary.Manager
         /// </summary>
         public static int IsYouTubeCookiesCleanupNeeded(BrowserType browserType)
         {
-            List<string> hosts = ReadHosts(browserType);
-            if (hosts == null) return -1;
-            HashSet<string> protectedHosts = GetProtectedHosts(browserType);
-            return hosts.Count(h => IsYouTubeHost(h) && !protectedHosts.Contains(h));
+            return CountHosts(browserType, IsYouTubeHost);
         }
 
         public static CleaningResult CleanYouTubeCookies(BrowserType browserType)
         {
-            List<string> hosts = ReadHosts(browserType);
-            if (hosts == null)
-            {
-                if (!InstallManager.IsBrowserInstalled(browserType)) return CleaningResult.NotNeeded;
-                return InstallManager.IsBrowserActive(browserType) ? CleaningResult.ColdStart : CleaningResult.Error;
-            }
-            return DeleteHosts(browserType, hosts.Where(IsYouTubeHost));
+            return CleanHosts(browserType, IsYouTubeHost);
         }
 
         /// <summary>The number of Flash Player shared objects of youtube.com; 0 without Flash Player.</summary>
@@ -109,7 +100,64 @@ namespace AntiBrowserSpyLibrary.Manager
         }
         #endregion
 
+        #region Google cookies
+        /// <summary>The number of unprotected Google cookies (IsGoogleHost); -1 as for YouTube.</summary>
+        public static int IsGoogleCookiesCleanupNeeded(BrowserType browserType)
+        {
+            return CountHosts(browserType, IsGoogleHost);
+        }
+
+        public static CleaningResult CleanGoogleCookies(BrowserType browserType)
+        {
+            return CleanHosts(browserType, IsGoogleHost);
+        }
+
+        /// <summary>The number of Flash Player shared objects of Google hosts; 0 without Flash Player.</summary>
+        public static int IsGoogleFlashCookiesCleanNeeded()
+        {
+            return InstallManager.IsBrowserInstalled(BrowserType.AdobeFlash) ? IsGoogleCookiesCleanupNeeded(BrowserType.AdobeFlash) : 0;
+        }
+
+        public static CleaningResult CleanGoogleFlashCookies()
+        {
+            return CleanGoogleCookies(BrowserType.AdobeFlash);
+        }
+
+        /// <summary>
+        /// The one rule for a Google host: google.&lt;tld&gt;, google.co.&lt;cc&gt;, google.com.&lt;cc&gt;
+        /// or a subdomain of one (".google.com", "mail.google.com", "google.co.uk"); not
+        /// "mygooglefan.org" nor "google.example.org".
+        /// </summary>
+        public static bool IsGoogleHost(string host)
+        {
+            string[] labels = (host ?? "").Trim('.').ToLowerInvariant().Split('.');
+            int google = Array.LastIndexOf(labels, "google");
+            if (google < 0) return false;
+            int rest = labels.Length - google - 1;
+            return rest == 1 || (rest == 2 && (labels[google + 1] == "co" || labels[google + 1] == "com") && labels[google + 2].Length == 2);
+        }
+        #endregion
+
         #region private methods
+        private static int CountHosts(BrowserType browserType, Func<string, bool> match)
+        {
+            List<string> hosts = ReadHosts(browserType);
+            if (hosts == null) return -1;
+            HashSet<string> protectedHosts = GetProtectedHosts(browserType);
+            return hosts.Count(h => match(h) && !protectedHosts.Contains(h));
+        }
+
+        private static CleaningResult CleanHosts(BrowserType browserType, Func<string, bool> match)
+        {
+            List<string> hosts = ReadHosts(browserType);
+            if (hosts == null)
+            {
+                if (!InstallManager.IsBrowserInstalled(browserType)) return CleaningResult.NotNeeded;
+                return InstallManager.IsBrowserActive(browserType) ? CleaningResult.ColdStart : CleaningResult.Error;
+            }
+            return DeleteHosts(browserType, hosts.Where(match));
+        }
+
         /// <summary>youtube.com and its subdomains, e.g. ".youtube.com" or "www.youtube.com".</summary>
         private static bool IsYouTubeHost(string host)
         {
@@ -117,21 +165,29 @@ namespace AntiBrowserSpyLibrary.Manager
             return name == "youtube.com" || name.EndsWith(".youtube.com");
         }
 
-        /// <summary>The hosts of all cookies of all profiles; null when they can't be read.</summary>
+        /// <summary>
+        /// The hosts of all cookies of the profiles that can be read; a profile that can't is logged
+        /// and skipped. Null when the browser runs or no profile's store can be read.
+        /// </summary>
         private static List<string> ReadHosts(BrowserType browserType)
         {
             if (!InstallManager.IsBrowserInstalled(browserType) || InstallManager.IsBrowserActive(browserType)) return null;
-            try
+            var hosts = new List<string>();
+            List<CookieStore> stores = CookieStore.ForBrowser(browserType);
+            int failed = 0;
+            foreach (CookieStore store in stores)
             {
-                var hosts = new List<string>();
-                foreach (CookieStore store in CookieStore.ForBrowser(browserType)) hosts.AddRange(store.ReadHosts());
-                return hosts;
+                try
+                {
+                    hosts.AddRange(store.ReadHosts());
+                }
+                catch (Exception ex)
+                {
+                    G.log(ex);
+                    failed++;
+                }
             }
-            catch (Exception ex)
-            {
-                G.log(ex);
-                return null;
-            }
+            return failed > 0 && failed == stores.Count ? null : hosts;
         }
 
         private static CleaningResult DeleteHosts(BrowserType browserType, IEnumerable<string> hosts)
@@ -140,16 +196,20 @@ namespace AntiBrowserSpyLibrary.Manager
             List<string> deleted = hosts.Where(h => !protectedHosts.Contains(h)).Distinct().ToList();
             if (deleted.Count == 0) return CleaningResult.NotNeeded;
             if (InstallManager.IsBrowserActive(browserType)) return CleaningResult.ColdStart;
-            try
+            CleaningResult result = CleaningResult.Success;
+            foreach (CookieStore store in CookieStore.ForBrowser(browserType))
             {
-                foreach (CookieStore store in CookieStore.ForBrowser(browserType)) store.DeleteHosts(deleted);
-                return CleaningResult.Success;
+                try
+                {
+                    store.DeleteHosts(deleted);
+                }
+                catch (Exception ex)
+                {
+                    G.log(ex);
+                    result = CleaningResult.Error;
+                }
             }
-            catch (Exception ex)
-            {
-                G.log(ex);
-                return CleaningResult.Error;
-            }
+            return result;
         }
 
         private static IEnumerable<string> SortHosts(IEnumerable<string> hosts)

@@ -151,7 +151,7 @@ namespace GoogleClean.ViewModel
                     {
                         foreach (BrowserType browserType in closedBrowsers)
                         {
-                            DeleteGoogleCookiesOf(browserType);
+                            CookieManager.CleanGoogleCookies(browserType);
                         }
                     }
                     if (youTubeCookies)
@@ -188,21 +188,6 @@ namespace GoogleClean.ViewModel
                     }));
                 }
             });
-        }
-
-        /// <summary>
-        /// Deletes the browser's cookies of Google sites; protected sites are not in the list, so
-        /// they stay.
-        /// </summary>
-        private static void DeleteGoogleCookiesOf(BrowserType browserType)
-        {
-            var googleCookies = CookieManager.RefreshAndGetCookieLists(browserType)
-                .Where(cookie => cookie.Source != null && cookie.Source.ToLower().Contains("google"))
-                .ToList();
-            if (googleCookies.Count > 0)
-            {
-                CookieManager.DeleteCookies(googleCookies, browserType);
-            }
         }
 
         /// <summary>

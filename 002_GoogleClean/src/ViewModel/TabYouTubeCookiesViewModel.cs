@@ -28,8 +28,9 @@ namespace GoogleClean.ViewModel
     private int mSafariCookiesCount = -1;
     #endregion
     #region Constructor
-    public TabYouTubeCookiesViewModel()
+    public TabYouTubeCookiesViewModel(BrowserCleaningType cookieKind)
     {
+      mCookieKind = cookieKind;
       // In the designer, no commands are created and no library calls or event subscriptions
       // happen.
       if (AntiBrowserSpyLibrary.Utils.HelpProvider.IsDesign) return;
@@ -145,11 +146,11 @@ namespace GoogleClean.ViewModel
       if (browserCleaningType != BrowserCleaningType.Cookies) return;
       System.Threading.ThreadPool.QueueUserWorkItem(param =>
       {
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+        ShowProgressOverlay(true, "Progress_Title_LoadData");
         int allCookieCount = 0;
         // The returned keys must be one of the seven types in the switch. Any other key throws
         // "#1" on the pool thread and leaves the overlay shown.
-        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType.Cookies);
+        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(mCookieKind);
         foreach (var item in allBrowserCookies)
         {
           switch (item.Key)
@@ -178,12 +179,10 @@ namespace GoogleClean.ViewModel
             default:
               throw new Exception("#1");
           }
-          // A value of -1 from the dictionary would reduce the total by one. The sum assumes each
-          // value is at least 0.
-          allCookieCount += item.Value;
+          allCookieCount += Math.Max(0, item.Value);
         }
         AllCookiesCount = allCookieCount;
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+        ShowProgressOverlay(false, "Progress_Title_LoadData");
       }
       );
     }
@@ -206,11 +205,11 @@ namespace GoogleClean.ViewModel
       FlashCookiesCount = 0;
       System.Threading.ThreadPool.QueueUserWorkItem(param =>
       {
-        Controls.Tab.TabGoogleCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+        ShowProgressOverlay(true, "Progress_Title_LoadData");
         int allCookieCount = 0;
         // The counts come from the same cookie query the cookie manager handler uses. Both fill
         // the properties in the same way.
-        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(BrowserCleaningType.Cookies);
+        Dictionary<BrowserType, int> allBrowserCookies = AntiBrowserSpyLibrary.Manager.CleaningManager.CheckGlobalSettingsCleaningOptionAsDict(mCookieKind);
         foreach (var item in allBrowserCookies)
         {
           switch (item.Key)
@@ -239,10 +238,10 @@ namespace GoogleClean.ViewModel
             default:
               throw new Exception("#1");
           }
-          allCookieCount += item.Value;
+          allCookieCount += Math.Max(0, item.Value);
         }
         AllCookiesCount = allCookieCount;
-        Controls.Tab.TabGoogleCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+        ShowProgressOverlay(false, "Progress_Title_LoadData");
       }
       );
     }
@@ -264,7 +263,7 @@ namespace GoogleClean.ViewModel
         }
         System.Threading.ThreadPool.QueueUserWorkItem(param =>
         {
-          Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+          ShowProgressOverlay(true, "Progress_Title_LoadData");
           int allCookieCount = 0;
           // Every entry must be one of the six browser types below. Anything else, AdobeFlash
           // included, throws "#2" on the pool thread.
@@ -277,44 +276,44 @@ namespace GoogleClean.ViewModel
                 // closed add their cached count without touching their cookie stores.
                 if (closedBrowser.Contains(b))
                 {
-                  EdgeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  EdgeCookiesCount = CountCookies(b);
                 }
-                allCookieCount += EdgeCookiesCount;
+                allCookieCount += Math.Max(0, EdgeCookiesCount);
                 break;
               case BrowserType.Firefox:
                 if (closedBrowser.Contains(b))
                 {
-                  FirefoxCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  FirefoxCookiesCount = CountCookies(b);
                 }
-                allCookieCount += FirefoxCookiesCount;
+                allCookieCount += Math.Max(0, FirefoxCookiesCount);
                 break;
               case BrowserType.GoogleChrome:
                 if (closedBrowser.Contains(b))
                 {
-                  ChromeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  ChromeCookiesCount = CountCookies(b);
                 }
-                allCookieCount += ChromeCookiesCount;
+                allCookieCount += Math.Max(0, ChromeCookiesCount);
                 break;
               case BrowserType.MicrosoftInternetExplorer:
                 if (closedBrowser.Contains(b))
                 {
-                  IECookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  IECookiesCount = CountCookies(b);
                 }
-                allCookieCount += IECookiesCount;
+                allCookieCount += Math.Max(0, IECookiesCount);
                 break;
               case BrowserType.AppleSafari:
                 if (closedBrowser.Contains(b))
                 {
-                  SafariCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  SafariCookiesCount = CountCookies(b);
                 }
-                allCookieCount += SafariCookiesCount;
+                allCookieCount += Math.Max(0, SafariCookiesCount);
                 break;
               case BrowserType.OperaChromium:
                 if (closedBrowser.Contains(b))
                 {
-                  OperaCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(b);
+                  OperaCookiesCount = CountCookies(b);
                 }
-                allCookieCount += OperaCookiesCount;
+                allCookieCount += Math.Max(0, OperaCookiesCount);
                 break;
               default:
                 throw new Exception("#2");
@@ -322,11 +321,11 @@ namespace GoogleClean.ViewModel
           }
           // Flash is not in the not-running collection, so its cached count is added here.
           // Example: Chrome 3 and Edge 4 closed, Flash 2, gives a total of 9.
-          AllCookiesCount = allCookieCount + FlashCookiesCount;
+          AllCookiesCount = allCookieCount + Math.Max(0, FlashCookiesCount);
           // The Can* predicates read counts and the not-running collection, which WPF does not
           // watch. This forces buttons to re-evaluate once the new counts are set.
           CommandManager.InvalidateRequerySuggested();
-          Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+          ShowProgressOverlay(false, "Progress_Title_LoadData");
         }
         );
       }
@@ -425,9 +424,9 @@ namespace GoogleClean.ViewModel
     /// </summary>
     private void DeleteAllCookies(object obj)
     {
-      Controls.Tab.TabGoogleCookies.Instance.Dispatcher.Invoke((Action)(() =>
+      System.Windows.Application.Current.Dispatcher.Invoke((Action)(() =>
       {
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_PerformAction");
+        ShowProgressOverlay(true, "Progress_Title_PerformAction");
 
         // The Can* checks read the counts as they are at that moment. Only browsers that are
         // closed and have at least one cookie are cleaned.
@@ -441,7 +440,7 @@ namespace GoogleClean.ViewModel
         // Resets all counts to -1 and reloads them in the background after the deletions are
         // queued.
         InitCookies();
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+        ShowProgressOverlay(false, "Progress_Title_LoadData");
       }));
     }
 
@@ -535,12 +534,12 @@ namespace GoogleClean.ViewModel
     /// ShowDialog blocks until the dialog closes, so the overlay stays visible for the whole time
     /// the cookie manager is open.
     /// </summary>
-    private static void StartCookieManagerChrome(object obj)
+    private void StartCookieManagerChrome(object obj)
     {
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
       Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.GoogleChrome, BrowserCleaningType.Cookies);
       c.ShowDialog();
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
     /// <summary>
@@ -552,12 +551,12 @@ namespace GoogleClean.ViewModel
       return (ChromeCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.GoogleChrome);
     }
 
-    private static void StartCookieManagerEdge(object obj)
+    private void StartCookieManagerEdge(object obj)
     {
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
       Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftEdge, BrowserCleaningType.Cookies);
       c.ShowDialog();
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
     private bool CanStartCookieManagerEdge(object obj)
@@ -565,12 +564,12 @@ namespace GoogleClean.ViewModel
       return (EdgeCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftEdge);
     }
 
-    private static void StartCookieManagerIE(object obj)
+    private void StartCookieManagerIE(object obj)
     {
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
       Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftInternetExplorer, BrowserCleaningType.Cookies);
       c.ShowDialog();
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
     private bool CanStartCookieManagerIE(object obj)
@@ -578,12 +577,12 @@ namespace GoogleClean.ViewModel
       return (IECookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.MicrosoftInternetExplorer);
     }
 
-    private static void StartCookieManagerFirefox(object obj)
+    private void StartCookieManagerFirefox(object obj)
     {
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
       Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.Firefox, BrowserCleaningType.Cookies);
       c.ShowDialog();
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
     private bool CanStartCookieManagerFirefox(object obj)
@@ -591,12 +590,12 @@ namespace GoogleClean.ViewModel
       return (FirefoxCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.Firefox);
     }
 
-    private static void StartCookieManagerOpera(object obj)
+    private void StartCookieManagerOpera(object obj)
     {
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_LoadData");
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
       Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.OperaChromium, BrowserCleaningType.Cookies);
       c.ShowDialog();
-      Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
     private bool CanStartCookieManagerOpera(object obj)
@@ -617,40 +616,40 @@ namespace GoogleClean.ViewModel
     {
       System.Threading.ThreadPool.QueueUserWorkItem(param =>
       {
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(true, "Progress_Title_PerformAction");
+        ShowProgressOverlay(true, "Progress_Title_PerformAction");
         // Flash cookies are not tied to a browser profile and have their own clean and count
         // calls.
         if (browserType == BrowserType.AdobeFlash)
         {
-          AntiBrowserSpyLibrary.Manager.CookieManager.CleanYoutubeFlashCookies();
+          CleanFlashCookies();
         }
         else
         {
-          AntiBrowserSpyLibrary.Manager.CookieManager.CleanYouTubeCookies(browserType);
+          CleanCookies(browserType);
         }
 
         switch (browserType)
         {
           case BrowserType.Firefox:
-            FirefoxCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            FirefoxCookiesCount = CountCookies(browserType);
             break;
           case BrowserType.MicrosoftEdge:
-            EdgeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            EdgeCookiesCount = CountCookies(browserType);
             break;
           case BrowserType.GoogleChrome:
-            ChromeCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            ChromeCookiesCount = CountCookies(browserType);
             break;
           case BrowserType.MicrosoftInternetExplorer:
-            IECookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            IECookiesCount = CountCookies(browserType);
             break;
           case BrowserType.AppleSafari:
-            SafariCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            SafariCookiesCount = CountCookies(browserType);
             break;
           case BrowserType.OperaChromium:
-            OperaCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+            OperaCookiesCount = CountCookies(browserType);
             break;
           case BrowserType.AdobeFlash:
-            FlashCookiesCount = AntiBrowserSpyLibrary.Manager.CookieManager.IsYoutubeFlashCookiesCleanNeeded();
+            FlashCookiesCount = CountFlashCookies();
             break;
           default:
             // Only the seven known types are accepted. Any other type throws "#4" on the pool
@@ -690,7 +689,7 @@ namespace GoogleClean.ViewModel
           allCookieCount += FlashCookiesCount;
         }
         AllCookiesCount = allCookieCount;
-        Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+        ShowProgressOverlay(false, "Progress_Title_LoadData");
       });
     }
   }
