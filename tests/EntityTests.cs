@@ -1,3 +1,5 @@
+extern alias GoogleCleanApp;
+
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,6 +16,7 @@ using Microsoft.Data.Sqlite;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using GC = GoogleCleanApp::GoogleClean;
 
 namespace Tests
 {
@@ -100,8 +103,60 @@ namespace Tests
                 using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Google\NavClient"))
                     Assert.Equal(0, key.GetValue("SearchHistory"));
                 Assert.False(history.CurrentValue);
-                SuggestionManager.ApplyDefaultSettings(GoogleType.Toolbar);
-                Assert.Equal(0, toolbar.WrongSettingsCount);
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(googleExisted ? @"Software\Google\NavClient" : @"Software\Google", false);
+            }
+        }
+
+        [Fact]
+        public void PanelTogglesFlipSuggestionsTheChromeCountFollowsAndTheResetBringsThemBack()
+        {
+            string profile = MakeChromeProfile();
+            string preferences = File.ReadAllText(Path.Combine(profile, "Preferences"));
+            BrowserEntity chrome = Chrome();
+            int wrong = chrome.WrongSettingsCount;
+            var panel = new GC.ViewModel.SettingsGoogleChromeViewModel();
+            var autofill = panel.PreferredSettingsList.Single(s => s.SettingType == SettingType.AutoFillForm);
+            var passwords = panel.PreferredSettingsList.Single(s => s.SettingType == SettingType.SavePasswords);
+
+            autofill.TogglePreferredValueCommand.Execute(null);
+            passwords.TogglePreferredValueCommand.Execute(null);
+
+            Assert.NotEqual(autofill.DefaultValue, autofill.PreferredValue);
+            Assert.True(passwords.PreferredValue);
+            Assert.False(CleaningManager.IsCleaningRecommended(BrowserCleaningType.SavedPasswords));
+            Assert.Equal(wrong - 2, chrome.WrongSettingsCount);
+
+            panel.ResetPreferencesButton.Execute(null);
+
+            Assert.Equal(autofill.DefaultValue, autofill.PreferredValue);
+            Assert.Equal(passwords.DefaultValue, passwords.PreferredValue);
+            Assert.Equal(wrong, chrome.WrongSettingsCount);
+            Assert.Equal(preferences, File.ReadAllText(Path.Combine(profile, "Preferences")));
+        }
+
+        [Fact]
+        public void GeneralResetChangesOnlyTheSuggestions()
+        {
+            string profile = MakeChromeProfile();
+            string preferences = File.ReadAllText(Path.Combine(profile, "Preferences"));
+            bool googleExisted = Registry.CurrentUser.OpenSubKey(@"Software\Google") != null;
+            try
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Google\NavClient"))
+                    key.SetValue("SearchHistory", 1, RegistryValueKind.DWord);
+                EntityManager.Instance.GetGoogleProductByType(GoogleType.Toolbar).RefreshSettingsAndCount();
+                var autofill = Chrome().Settings.Single(s => s.SettingType == SettingType.AutoFillForm).SettingBase;
+                SuggestionManager.SetSuggestedSettingState(SettingType.AutoFillForm, true);
+
+                new GC.ViewModel.TabGeneralSettingsViewModel().ResetPreferencesButton.Execute(null);
+
+                Assert.False(autofill.PreferredValue);
+                Assert.Equal(preferences, File.ReadAllText(Path.Combine(profile, "Preferences")));
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Google\NavClient"))
+                    Assert.Equal(1, key.GetValue("SearchHistory"));
             }
             finally
             {

@@ -83,6 +83,8 @@ namespace AntiBrowserSpyLibrary.Entities
                     foreach (TCleaning cleaning in cleanings) cleaning.PropertyChanged += OnCleaningChanged;
                     var settings = new ObservableCollection<BrowserSetting>(LoadSettings());
                     foreach (BrowserSetting setting in settings) setting.PropertyChanged += OnSettingChanged;
+                    // A changed suggestion (wizard, suggestion panel, reset) changes which settings are wrong.
+                    SettingBase.PreferredStatusChanged += (type, value) => RefreshWrongSettingsCount();
                     Cleanings = cleanings;
                     Settings = settings;
                 }

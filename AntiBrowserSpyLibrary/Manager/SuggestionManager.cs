@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using AbSettings;
-using AntiBrowserSpyLibrary.Entities;
 using AntiBrowserSpyLibrary.Setting;
 using AntiBrowserSpyLibrary.Utils;
 
@@ -9,8 +8,8 @@ namespace AntiBrowserSpyLibrary.Manager
 {
     /// <summary>
     /// Keeps which value each setting should have. The settings wizard's answers change it
-    /// (SetSuggestedSettingState); ApplyDefaultSettings returns to the defaults and sets the
-    /// settings to them. The states are kept in the user's settings.
+    /// (SetSuggestedSettingState); ApplyDefaultSettings returns to the defaults and changes no
+    /// browser's or Google program's setting. The states are kept in the user's settings.
     /// </summary>
     public static class SuggestionManager
     {
@@ -64,31 +63,25 @@ namespace AntiBrowserSpyLibrary.Manager
 
         #region apply defaults
 
-        /// <summary>All suggestions back to their defaults, then every browser and Google program set to them.</summary>
+        /// <summary>All suggestions back to their defaults.</summary>
         public static void ApplyDefaultSettings()
         {
             var types = AnswerDefaults.Keys.Concat(SettingManager.GetSettingBases().Select(s => s.SettingType)).Distinct().ToList();
             ResetStates(types);
-            foreach (BrowserType browser in EntityManager.BrowserTypes)
-                ApplyPreferred(EntityManager.Instance.GetBrowserByType(browser));
-            foreach (GoogleType product in EntityManager.GoogleProductTypes)
-                ApplyPreferred(EntityManager.Instance.GetGoogleProductByType(product));
         }
 
-        /// <summary>The suggestions of one Google program back to their defaults, then its settings set to them.</summary>
+        /// <summary>The suggestions of one Google program back to their defaults.</summary>
         public static void ApplyDefaultSettings(GoogleType product)
         {
             ResetStates(SettingManager.GetGoogleProductSettingsForGoogleType(product).Select(s => s.SettingType));
-            ApplyPreferred(EntityManager.Instance.GetGoogleProductByType(product));
         }
 
-        /// <summary>The suggestions of one browser back to their defaults, then its settings set to them.</summary>
+        /// <summary>The suggestions of one browser back to their defaults.</summary>
         public static void ApplyDefaultSettings(BrowserType browser)
         {
             var types = SettingManager.GetBrowserSettingsForBrowserType(browser).Select(s => s.SettingType).ToList();
             if (types.Contains(SettingType.SavePasswords)) types.Add(SettingType.AlwaysKeepGooglePassword);
             ResetStates(types);
-            ApplyPreferred(EntityManager.Instance.GetBrowserByType(browser));
         }
 
         private static void ResetStates(IEnumerable<SettingType> types)
@@ -97,11 +90,6 @@ namespace AntiBrowserSpyLibrary.Manager
             {
                 if (G.Sk.GetEntry(KeyPrefix + type) != null) SetSuggestedSettingState(type, GetDefaultState(type));
             }
-        }
-
-        private static void ApplyPreferred<TCleaning>(EntityBase<TCleaning> entity) where TCleaning : Cleaning.CleaningBase
-        {
-            if (entity != null) entity.SetSettingsToPreferred();
         }
 
         #endregion

@@ -24,7 +24,7 @@ namespace AntiBrowserSpyLibrary.Setting
 
         public delegate void ShowLongDescriptionDelegate(string title, string description, BitmapImage icon, bool defaultValue);
 
-        /// <summary>Raised when a setting's long description is to be shown (language keys, icon, preferred value).</summary>
+        /// <summary>Raised when a setting's long description is to be shown (language keys, icon, default value).</summary>
         public static event ShowLongDescriptionDelegate ShowLongDescriptionEvent;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -46,6 +46,7 @@ namespace AntiBrowserSpyLibrary.Setting
             mKey = key;
             DefaultValue = defaultValue;
             ShowLongDescriptionCommand = new RelayCommand(ShowLongDescription);
+            TogglePreferredValueCommand = new RelayCommand(TogglePreferredValue);
         }
 
         #region properties
@@ -59,12 +60,15 @@ namespace AntiBrowserSpyLibrary.Setting
         public string LongDescription { get { return "LongDescription_" + mKey; } }
 
         /// <summary>The preferred value before any suggestion changes it.</summary>
-        internal bool DefaultValue { get; private set; }
+        public bool DefaultValue { get; private set; }
 
-        /// <summary>The value the setting should have, after the settings wizard's answers.</summary>
+        /// <summary>The value the setting should have, after the settings wizard's answers and the suggestion panels' changes.</summary>
         public bool PreferredValue { get { return SuggestionManager.GetPreferredValue(this); } }
 
         public ICommand ShowLongDescriptionCommand { get; private set; }
+
+        /// <summary>Flips the suggestion (the value the setting should have); the setting itself is left as it is.</summary>
+        public ICommand TogglePreferredValueCommand { get; private set; }
 
         #endregion
 
@@ -91,7 +95,14 @@ namespace AntiBrowserSpyLibrary.Setting
         private void ShowLongDescription(object obj)
         {
             if (ShowLongDescriptionEvent != null)
-                ShowLongDescriptionEvent(Title, LongDescription, CreateIcon(), PreferredValue);
+                ShowLongDescriptionEvent(Title, LongDescription, CreateIcon(), DefaultValue);
+        }
+
+        private void TogglePreferredValue(object obj)
+        {
+            // Saving passwords follows the wizard's answer about keeping them.
+            SettingType type = SettingType == SettingType.SavePasswords ? SettingType.AlwaysKeepGooglePassword : SettingType;
+            SuggestionManager.SetSuggestedSettingState(type, !PreferredValue);
         }
 
         private static BitmapImage CreateIcon()

@@ -31,7 +31,7 @@ namespace GoogleClean.ViewModel {
 
         private static void ResetPreferences(object obj)
         {
-            // Applies defaults to the Updater settings. The displayed list is not reloaded here.
+            // Puts the Updater suggestions back to their defaults; the settings stay as they are.
             SuggestionManager.ApplyDefaultSettings(GoogleType.Updater);
         }
     }
