@@ -115,7 +115,10 @@ namespace GoogleClean
             return blocks;
         }
 
-        /// <summary>Breaks a line at spaces so each piece fits between the margins.</summary>
+        /// <summary>
+        /// Breaks a line at spaces so each piece fits between the margins; a word wider than the
+        /// line (such as a long link) is broken where it reaches the margin.
+        /// </summary>
         private static IEnumerable<string> Wrap(string line, XFont font, XGraphics measure, double width)
         {
             string current = "";
@@ -130,6 +133,13 @@ namespace GoogleClean
                 else
                 {
                     current = candidate;
+                }
+                while (current.Length > 1 && measure.MeasureString(current, font).Width > width)
+                {
+                    int cut = current.Length - 1;
+                    while (cut > 1 && measure.MeasureString(current.Substring(0, cut), font).Width > width) cut--;
+                    yield return current.Substring(0, cut);
+                    current = current.Substring(cut);
                 }
             }
             yield return current;

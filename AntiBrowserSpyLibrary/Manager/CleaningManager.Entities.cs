@@ -37,8 +37,6 @@ namespace AntiBrowserSpyLibrary.Manager
             { BrowserCleaningType.DOMCookies, "Local Storage" }
         };
 
-        private static string LocalData { get { return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData); } }
-
         #endregion
 
         #region browsers
@@ -147,13 +145,15 @@ namespace AntiBrowserSpyLibrary.Manager
                 if (delete && values > 0) TraceStore.DeleteRegistryKey(key);
                 return values;
             }
-            string folder = product == GoogleType.Earth
-                ? Path.Combine(LocalData, "Google", "GoogleEarth")
-                : Path.Combine(LocalData, "Google", "Picasa2", "db3");
-            string pattern = product == GoogleType.Earth ? "dbCache*" : "*";
-            int files = TraceStore.CountFiles(folder, pattern);
-            if (delete && files > 0) TraceStore.DeleteFiles(folder, pattern);
-            return files;
+            List<string> files = GoogleAppCacheFiles(product);
+            if (delete)
+            {
+                foreach (string file in files)
+                {
+                    File.Delete(file);
+                }
+            }
+            return files.Count;
         }
 
         #endregion

@@ -119,22 +119,34 @@ namespace AntiBrowserSpyLibrary.Manager
             return results.Contains(CleaningResult.Error) ? CleaningResult.Error : CleaningResult.NotNeeded;
         }
 
-        /// <summary>The caches of Google programs (under LocalApplicationData\Google) that keep what the user looked at.</summary>
-        private static readonly string[][] GoogleAppDatabases =
+        /// <summary>
+        /// The caches of Google programs (under LocalApplicationData\Google) that keep what the user
+        /// looked at: Earth's dbCache.dat files and Picasa's thumbnail databases. Picasa's other
+        /// files in db3 (such as imagedata_caption.pmp, the captions) are the user's data.
+        /// </summary>
+        private static readonly Dictionary<GoogleType, string[]> GoogleAppDatabases = new Dictionary<GoogleType, string[]>
         {
-            new[] { "GoogleEarth", "dbCache.dat*" },
-            new[] { Path.Combine("Picasa2", "db3"), "thumbs*.db" }
+            { GoogleType.Earth, new[] { "GoogleEarth", "dbCache.dat*" } },
+            { GoogleType.Picasa, new[] { Path.Combine("Picasa2", "db3"), "thumbs*.db" } }
         };
+
+        /// <summary>
+        /// The program's cache files that hold something, in its cache folder itself (not below):
+        /// the one rule for GoogleRadar and GoogleClean's Earth and Picasa tabs.
+        /// </summary>
+        private static List<string> GoogleAppCacheFiles(GoogleType product)
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google", GoogleAppDatabases[product][0]);
+            if (!Directory.Exists(folder)) return new List<string>();
+            return Directory.GetFiles(folder, GoogleAppDatabases[product][1]).Where(f => new FileInfo(f).Length > 0).ToList();
+        }
 
         private static CleaningResult HandleGoogleAppFiles(bool clean)
         {
-            string google = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google");
             var files = new List<string>();
-            foreach (string[] place in GoogleAppDatabases)
+            foreach (GoogleType product in GoogleAppDatabases.Keys)
             {
-                string folder = Path.Combine(google, place[0]);
-                if (Directory.Exists(folder))
-                    files.AddRange(Directory.GetFiles(folder, place[1]).Where(f => new FileInfo(f).Length > 0));
+                files.AddRange(GoogleAppCacheFiles(product));
             }
             if (!clean)
                 return files.Count > 0 ? CleaningResult.CleaningNeeded : CleaningResult.NotNeeded;

@@ -1,6 +1,7 @@
 // Stand-in for the maker's web server, which no machine here reaches: it answers the update check
-// of the API, serves the Street View request templates and the address map page, and a shop page
-// that sells nothing. It listens on 127.0.0.1 only; the programs' settings point at it.
+// of the API, serves the download it offers there (a small placeholder text, no program), the
+// Street View request templates and the address map page, and a shop page that sells nothing. It
+// listens on 127.0.0.1 only; the programs' settings point at it.
 //
 // Start it for a run on Windows (PowerShell, from bin/Debug; HttpListener may need
 // "netsh http add urlacl url=http://127.0.0.1:8642/ user=%USERNAME%"):
@@ -72,6 +73,11 @@ namespace StandIn
                 Write(context, "text/html", Resource("map2.html")
                     .Replace("[[STREET]]", WebUtility.HtmlEncode(query["street"] ?? ""))
                     .Replace("[[CITY]]", WebUtility.HtmlEncode(query["city"] ?? "")));
+            else if (path.StartsWith("/download/") && path.EndsWith("-" + LatestVersion + ".exe"))
+            {
+                context.Response.AddHeader("Content-Disposition", "attachment; filename=" + path.Substring("/download/".Length));
+                Write(context, "application/octet-stream", "Placeholder download of the stand-in server: no program is offered here.");
+            }
             else if (path == "/buy")
                 Write(context, "text/html", "<html><body><h1>Shop stand-in</h1><p>Nothing can be bought here: the licence stays unpaid.</p></body></html>");
             else

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using AbSettings;
 using AntiBrowserSpyLibrary.Entities;
-using AntiBrowserSpyLibrary.Manager;
 using AntiBrowserSpyLibrary.Utils;
 
 namespace GoogleClean.ViewModel
@@ -24,7 +23,8 @@ namespace GoogleClean.ViewModel
 
         /// <summary>
         /// Sets every setting to its preferred value, then cleans each cleaning that found traces
-        /// and keeps its result, and counts again. Failures are logged.
+        /// through its own clean (its busy flag rises and falls, its result is kept), and counts
+        /// again. Failures are logged.
         /// </summary>
         public static void Work(GoogleEntity googleEntity)
         {
@@ -34,7 +34,7 @@ namespace GoogleClean.ViewModel
                 foreach (var cleaning in googleEntity.Cleanings.ToList())
                 {
                     if (cleaning.CleanNeeded != CleaningResult.CleaningNeeded) continue;
-                    cleaning.CleanNeeded = CleaningManager.CleanOption(googleEntity.GoogleType, cleaning.CleaningType, true);
+                    cleaning.Clean();
                 }
                 googleEntity.RefreshCleaningsAndCount();
             }
