@@ -17,11 +17,11 @@ namespace Tests
     /// <summary>Cookies of made-up Chrome and Firefox profiles under the temporary home.</summary>
     public class CookieTests
     {
-        private static readonly string Local = Path.Combine(TestFolders.Home, ".local", "share");
-        private static readonly string Roaming = Path.Combine(TestFolders.Home, ".config");
-        private readonly string mChrome = Path.Combine(Local, "Google", "Chrome", "User Data", "Default", "Cookies");
-        private readonly string mFirefoxA = Path.Combine(Roaming, "Mozilla", "Firefox", "Profiles", "a.default", "cookies.sqlite");
-        private readonly string mFirefoxB = Path.Combine(Roaming, "Mozilla", "Firefox", "Profiles", "b.work", "cookies.sqlite");
+        private static readonly string s_local = Path.Combine(TestFolders.Home, ".local", "share");
+        private static readonly string s_roaming = Path.Combine(TestFolders.Home, ".config");
+        private readonly string mChrome = Path.Combine(s_local, "Google", "Chrome", "User Data", "Default", "Cookies");
+        private readonly string mFirefoxA = Path.Combine(s_roaming, "Mozilla", "Firefox", "Profiles", "a.default", "cookies.sqlite");
+        private readonly string mFirefoxB = Path.Combine(s_roaming, "Mozilla", "Firefox", "Profiles", "b.work", "cookies.sqlite");
 
         /// <summary>
         /// Chrome: 3 YouTube and 1 Google cookies of 5; Firefox: 1 + 1 YouTube and 1 + 1 Google
@@ -29,13 +29,17 @@ namespace Tests
         /// </summary>
         public CookieTests()
         {
-            foreach (string folder in new[] { Path.Combine(Local, "Google"), Path.Combine(Roaming, "Mozilla"), Path.Combine(Roaming, "Macromedia") })
+            foreach (string folder in new[] { Path.Combine(s_local, "Google"), Path.Combine(s_roaming, "Mozilla"), Path.Combine(s_roaming, "Macromedia") })
+            {
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
             MakeStore(mChrome, "cookies", "host_key", ".youtube.com", ".youtube.com", "www.youtube.com", ".google.com", "example.org");
             MakeStore(mFirefoxA, "moz_cookies", "host", ".youtube.com", ".google.com", ".notyoutube.com");
             MakeStore(mFirefoxB, "moz_cookies", "host", "m.youtube.com", "accounts.google.com", "mygooglefan.org");
             foreach (BrowserType browser in new[] { BrowserType.GoogleChrome, BrowserType.Firefox })
+            {
                 CookieManager.UnProtectCookies(CookieManager.GetProtectedCookieList(browser), browser);
+            }
         }
 
         [Fact]
@@ -61,7 +65,7 @@ namespace Tests
             CookieManager.ProtectCookies(google, BrowserType.GoogleChrome);
 
             // A new run reads the protected sites from the per-user settings file again.
-            typeof(G).GetField("sk", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(G).GetField("s_sk", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             var list = CookieManager.RefreshAndGetCookieLists(BrowserType.GoogleChrome);
             Assert.Equal(new[] { "example.org", "www.youtube.com", ".youtube.com" }, list.Select(i => i.Source));
             Assert.Equal(new[] { ".google.com" }, CookieManager.GetProtectedCookieList(BrowserType.GoogleChrome).Select(i => i.Source));
@@ -90,7 +94,7 @@ namespace Tests
         [Fact]
         public void GoogleTabCountsAndDeletesTheUnprotectedGoogleCookiesOnly()
         {
-            string flash = Path.Combine(Roaming, "Macromedia", "Flash Player", "#SharedObjects", "X1");
+            string flash = Path.Combine(s_roaming, "Macromedia", "Flash Player", "#SharedObjects", "X1");
             foreach (string host in new[] { "www.google.com", "www.youtube.com" })
             {
                 Directory.CreateDirectory(Path.Combine(flash, host));
@@ -116,9 +120,13 @@ namespace Tests
         public void GoogleHostRule()
         {
             foreach (string host in new[] { "www.google.de", "mail.google.com", "accounts.google.com", "google.co.uk", "google.com.au", ".google.com" })
+            {
                 Assert.True(CookieManager.IsGoogleHost(host), host);
+            }
             foreach (string host in new[] { "mygooglefan.org", "google.example.org" })
+            {
                 Assert.False(CookieManager.IsGoogleHost(host), host);
+            }
         }
 
         [Fact]

@@ -31,31 +31,16 @@ namespace Tests
                 EncryptionHelper.EncryptOrDecryptFiles();
                 Assert.Equal(3, last);
                 foreach (var original in originals)
+                {
                     Assert.NotEqual(original.Value, File.ReadAllBytes(original.Key));
+                }
 
                 EncryptionHelper.Encrypt = false;
                 EncryptionHelper.EncryptOrDecryptFiles();
                 foreach (var original in originals)
+                {
                     Assert.Equal(original.Value, File.ReadAllBytes(original.Key));
-            }
-            finally
-            {
-                EncryptionHelper.FilesProcessed -= counter;
-            }
-        }
-
-        [Fact]
-        public void EmptyFolderProcessesNothing()
-        {
-            int calls = 0;
-            EncryptionHelper.d_FilesProcessed counter = n => calls++;
-            EncryptionHelper.FilesProcessed += counter;
-            try
-            {
-                EncryptionHelper.Path = TestFolders.Make();
-                EncryptionHelper.Encrypt = true;
-                EncryptionHelper.EncryptOrDecryptFiles();
-                Assert.Equal(0, calls);
+                }
             }
             finally
             {

@@ -242,7 +242,9 @@ namespace Tests
             for (int i = 0; i < 100; i++)
             {
                 lock (changes)
+                {
                     if (changes.Any(c => c.BrowserType == BrowserType.Firefox && c.BrowserChangeType == type)) return true;
+                }
                 Thread.Sleep(100);
             }
             return false;

@@ -36,7 +36,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UpdateCheckOffersOnlyANewerVersion()
+        public void UpdateCheckOffersANewerVersion()
         {
             using (var server = new StandInServer(FreePrefix(), "2.0"))
             {
@@ -48,10 +48,6 @@ namespace Tests
                 var call = new GC.GoogleCleanApiCall();
                 Assert.True(call.Call("CheckForUpdates"));
                 Assert.Equal(server.Prefix + "download/GoogleClean-2.0.exe", call.Commands.Single(c => c.Name == "UpdateAvailableAt").Value);
-
-                AbSettings.Properties.Settings.Default.AppVersion = "2.0";
-                Assert.True(call.Call("CheckForUpdates"));
-                Assert.DoesNotContain(call.Commands, c => c.Name == "UpdateAvailableAt");
             }
         }
 

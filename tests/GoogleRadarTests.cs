@@ -34,7 +34,9 @@ namespace Tests
             {
                 connection.Open();
                 foreach (string sql in statements)
+                {
                     using (var command = new SqliteCommand(sql, connection)) command.ExecuteNonQuery();
+                }
             }
         }
 

@@ -32,7 +32,9 @@ namespace Tests
         public static void NewUser()
         {
             foreach (string folder in new[] { Path.Combine(Home, ".config"), Path.Combine(Home, ".local") })
+            {
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>A new empty folder under the temporary home.</summary>

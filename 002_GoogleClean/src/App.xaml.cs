@@ -30,9 +30,6 @@ namespace GoogleClean
 
         public static DateTime StartupTime = DateTime.Now;
 
-        public static App Instance { get; private set; }
-
-        static Mutex s_mutex;
         private static string MUTEXNAME
         {
             get
@@ -91,8 +88,6 @@ namespace GoogleClean
         /// </summary>
         private void Application_Startup(object sender, StartupEventArgs e)
         {
-            Instance = this;
-
             // Handlers go in first so failures later in startup are still reported.
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             this.Dispatcher.UnhandledException += Dispatcher_UnhandledException;
@@ -224,24 +219,12 @@ namespace GoogleClean
 
         #region kill / quit application
 
-        internal static void ReleaseMyMutex()
-        {
-            try
-            {
-                if (s_mutex != null)
-                    s_mutex.ReleaseMutex();
-            }
-            catch { }
-        }
-
         /// <summary>
         /// Kills the process 500 ms after exit from a pool thread, so no remaining thread (timers,
         /// browser overlays) can keep it alive.
         /// </summary>
         private void ForceQuitNow()
         {
-            ReleaseMyMutex();
-
             G.log("Exit");
 
             try

@@ -64,13 +64,30 @@ namespace AbApi
                     Commands = document.Root.Elements().ToList();
                 }
             }
-            catch (Exception ex) when (ex is WebException || ex is XmlException || ex is ArgumentNullException || ex is NotSupportedException)
+            catch (WebException ex)
             {
-                G.log("API call " + command + " failed: " + ex.Message);
-                return false;
+                return Failed(command, ex);
+            }
+            catch (XmlException ex)
+            {
+                return Failed(command, ex);
+            }
+            catch (ArgumentNullException ex)
+            {
+                return Failed(command, ex);
+            }
+            catch (NotSupportedException ex)
+            {
+                return Failed(command, ex);
             }
             HandleCommands();
             return true;
+        }
+
+        private static bool Failed(string command, Exception ex)
+        {
+            G.log("API call " + command + " failed: " + ex.Message);
+            return false;
         }
 
         protected virtual void HandleCommands()

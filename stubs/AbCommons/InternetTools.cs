@@ -7,7 +7,7 @@ namespace AbCommons.Internet
 {
     public static class InternetTools
     {
-        private static readonly Regex EmailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[A-Za-z]{2,}$");
+        private static readonly Regex s_emailRegex = new Regex(@"^[^@\s]+@[^@\s]+\.[A-Za-z]{2,}$");
 
         /// <summary>Opens the address in the user's default browser.</summary>
         public static void OpenURL(string url)
@@ -18,7 +18,7 @@ namespace AbCommons.Internet
         /// <summary>True for one "@" between a name and a domain with a dot, e.g. a@b.de.</summary>
         public static bool IsEmailValidRegex(string email)
         {
-            return email != null && EmailRegex.IsMatch(email.Trim());
+            return email != null && s_emailRegex.IsMatch(email.Trim());
         }
     }
 }

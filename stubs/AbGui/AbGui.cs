@@ -8,7 +8,7 @@ namespace AbGui
 {
     public static class WpfSingleInstance
     {
-        private static Mutex sMutex;
+        private static Mutex s_mutex;
 
         /// <summary>
         /// Takes the named mutex for the life of the process; a second start of the same program
@@ -17,7 +17,7 @@ namespace AbGui
         public static void Make(string name, Application app)
         {
             bool createdNew;
-            sMutex = new Mutex(true, name, out createdNew);
+            s_mutex = new Mutex(true, name, out createdNew);
             if (createdNew) return;
             AbSettings.G.log("Another instance of " + name + " is running: exit");
             Environment.Exit(0);

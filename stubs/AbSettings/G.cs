@@ -16,10 +16,10 @@ namespace AbSettings
     /// </summary>
     public static class G
     {
-        private static readonly object LogLock = new object();
-        private static SettingsKeeper sk;
-        private static LanguageInfo language;
-        private static List<LanguageInfo> languages;
+        private static readonly object s_logLock = new object();
+        private static SettingsKeeper s_sk;
+        private static LanguageInfo s_language;
+        private static List<LanguageInfo> s_languages;
 
         public static Properties.Settings S { get { return Properties.Settings.Default; } }
 
@@ -33,7 +33,7 @@ namespace AbSettings
 
         public static SettingsKeeper Sk
         {
-            get { return sk ?? (sk = new SettingsKeeper(AbSettingsKeeper.Managers.ManagerType.AbSettingsKeeper, S.AppName, true)); }
+            get { return s_sk ?? (s_sk = new SettingsKeeper(AbSettingsKeeper.Managers.ManagerType.AbSettingsKeeper, S.AppName, true)); }
         }
 
         public static bool AutomaticUpdatesEnabled
@@ -47,7 +47,7 @@ namespace AbSettings
         /// <summary>Built-in English and German, then every lang/*.lang file beside the program.</summary>
         public static List<LanguageInfo> GetLanguages()
         {
-            if (languages != null) return languages;
+            if (s_languages != null) return s_languages;
             var list = new List<LanguageInfo> { new LanguageInfo(0, "en"), new LanguageInfo(1, "de") };
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lang");
             if (Directory.Exists(folder))
@@ -58,13 +58,27 @@ namespace AbSettings
                     {
                         LanguageInfo loaded = AbFlexTrans.AbFlexTrans.LoadFromFile(file);
                         LanguageInfo known = list.FirstOrDefault(l => l.LanguageCultureName == loaded.LanguageCultureName);
-                        if (known == null) { loaded.LanguageId = list.Count; list.Add(loaded); }
-                        else foreach (var entry in loaded.Entries) known.Entries[entry.Key] = entry.Value;
+                        if (known == null)
+                        {
+                            loaded.LanguageId = list.Count;
+                            list.Add(loaded);
+                        }
+                        else
+                        {
+                            foreach (var entry in loaded.Entries)
+                            {
+                                known.Entries[entry.Key] = entry.Value;
+                            }
+                        }
                     }
-                    catch (Exception ex) { log(ex); }
+                    catch (Exception ex)
+                    {
+                        log(ex);
+                    }
                 }
             }
-            return languages = list;
+            s_languages = list;
+            return s_languages;
         }
 
         /// <summary>The chosen language, kept per user; at first the one of the user's culture.</summary>
@@ -72,17 +86,17 @@ namespace AbSettings
         {
             get
             {
-                if (language == null)
+                if (s_language == null)
                 {
                     string culture = Sk.GetValue("Language", CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
-                    language = GetLanguages().FirstOrDefault(l => l.LanguageCultureName == culture) ?? GetLanguages()[0];
+                    s_language = GetLanguages().FirstOrDefault(l => l.LanguageCultureName == culture) ?? GetLanguages()[0];
                 }
-                return language;
+                return s_language;
             }
             set
             {
-                if (value == null || value == language) return;
-                language = value;
+                if (value == null || value == s_language) return;
+                s_language = value;
                 Sk.SetEntry("Language", value.LanguageCultureName);
                 if (CurrentLanguageChanged != null) CurrentLanguageChanged(null, EventArgs.Empty);
             }
@@ -91,7 +105,7 @@ namespace AbSettings
         /// <summary>Appends a time-stamped line to log.txt in DataFolder.</summary>
         public static void log(string message)
         {
-            lock (LogLock)
+            lock (s_logLock)
             {
                 try
                 {

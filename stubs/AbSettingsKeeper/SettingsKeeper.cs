@@ -37,10 +37,17 @@ namespace AbSettingsKeeper
             try
             {
                 if (File.Exists(mFile))
+                {
                     foreach (XElement e in XDocument.Load(mFile).Root.Elements("entry"))
+                    {
                         mValues[(string)e.Attribute("key")] = (string)e.Attribute("value");
+                    }
+                }
             }
-            catch (Exception) { mValues.Clear(); }
+            catch (Exception)
+            {
+                mValues.Clear();
+            }
         }
 
         public SettingEntry GetEntry(string key)
@@ -57,8 +64,14 @@ namespace AbSettingsKeeper
         {
             SettingEntry entry = GetEntry(key);
             if (entry == null || entry.Value == null) return defaultValue;
-            try { return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(entry.Value); }
-            catch (Exception) { return defaultValue; }
+            try
+            {
+                return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(entry.Value);
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
         }
 
         public void SetEntry(string key, object value)

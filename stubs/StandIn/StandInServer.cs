@@ -39,7 +39,11 @@ namespace StandIn
 
         public void Dispose()
         {
-            try { mListener.Close(); } catch (ObjectDisposedException) { }
+            try
+            {
+                mListener.Close();
+            }
+            catch (ObjectDisposedException) { }
         }
 
         private void Serve()
@@ -47,13 +51,34 @@ namespace StandIn
             while (mListener.IsListening)
             {
                 HttpListenerContext context;
-                try { context = mListener.GetContext(); }
-                catch (HttpListenerException) { return; }
-                catch (ObjectDisposedException) { return; }
-                catch (InvalidOperationException) { return; }
-                try { Answer(context); }
-                catch (Exception ex) { AbSettings.G.log("Stand-in server: " + ex.Message); }
-                finally { context.Response.Close(); }
+                try
+                {
+                    context = mListener.GetContext();
+                }
+                catch (HttpListenerException)
+                {
+                    return;
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
+                try
+                {
+                    Answer(context);
+                }
+                catch (Exception ex)
+                {
+                    AbSettings.G.log("Stand-in server: " + ex.Message);
+                }
+                finally
+                {
+                    context.Response.Close();
+                }
             }
         }
 

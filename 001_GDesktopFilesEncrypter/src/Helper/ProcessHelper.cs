@@ -8,7 +8,7 @@ namespace GDesktopFilesEncrypter.Helper
     public static class ProcessHelper
     {
         private const string ProcessName = "GoogleDesktop";
-        private static string sClosedExecutable;
+        private static string s_closedExecutable;
 
         /// <summary>Ends every running Google Desktop process; true when one was running.</summary>
         public static bool CloseGoogleDesktopProcess()
@@ -18,7 +18,7 @@ namespace GDesktopFilesEncrypter.Helper
             {
                 try
                 {
-                    if (sClosedExecutable == null) sClosedExecutable = process.MainModule.FileName;
+                    if (s_closedExecutable == null) s_closedExecutable = process.MainModule.FileName;
                     if (!process.CloseMainWindow() || !process.WaitForExit(5000))
                     {
                         process.Kill();
@@ -37,8 +37,8 @@ namespace GDesktopFilesEncrypter.Helper
         /// <summary>Starts the Google Desktop that CloseGoogleDesktopProcess closed.</summary>
         public static void StartGoogleDesktopProcess()
         {
-            if (sClosedExecutable != null)
-                Process.Start(sClosedExecutable);
+            if (s_closedExecutable != null)
+                Process.Start(s_closedExecutable);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace GoogleClean.Controls
     public class WebBrowserOverlay : Window
     {
         /// <summary>One overlay per placeholder: a newer one (e.g. after a language change) closes the older.</summary>
-        private static readonly Dictionary<FrameworkElement, WebBrowserOverlay> sOverlays = new Dictionary<FrameworkElement, WebBrowserOverlay>();
+        private static readonly Dictionary<FrameworkElement, WebBrowserOverlay> s_overlays = new Dictionary<FrameworkElement, WebBrowserOverlay>();
 
         private readonly FrameworkElement mPlacementTarget;
         private readonly WebBrowser mWebBrowser;
@@ -49,15 +49,15 @@ namespace GoogleClean.Controls
             Content = mWebBrowser;
 
             WebBrowserOverlay older;
-            if (sOverlays.TryGetValue(placementTarget, out older)) older.Close();
-            sOverlays[placementTarget] = this;
+            if (s_overlays.TryGetValue(placementTarget, out older)) older.Close();
+            s_overlays[placementTarget] = this;
             Closed += (sender, args) =>
             {
                 mClosed = true;
                 Timer.Stop();
                 mPlacementTarget.IsVisibleChanged -= PlacementTargetOnIsVisibleChanged;
                 WebBrowserOverlay current;
-                if (sOverlays.TryGetValue(placementTarget, out current) && current == this) sOverlays.Remove(placementTarget);
+                if (s_overlays.TryGetValue(placementTarget, out current) && current == this) s_overlays.Remove(placementTarget);
             };
 
             mPlacementTarget.IsVisibleChanged += PlacementTargetOnIsVisibleChanged;
@@ -96,7 +96,7 @@ namespace GoogleClean.Controls
 
         private void ShowOverPlacementTarget()
         {
-            if (sOverlays.ContainsKey(mPlacementTarget) && sOverlays[mPlacementTarget] != this) return;
+            if (s_overlays.ContainsKey(mPlacementTarget) && s_overlays[mPlacementTarget] != this) return;
             Window owner = GetWindow(mPlacementTarget);
             if (owner == null) return;
             if (Owner == null)

@@ -229,9 +229,13 @@ namespace GoogleClean.ViewModel
             try
             {
                 foreach (string file in Directory.GetFiles(folder, "index.dat"))
+                {
                     files.Add(file);
+                }
                 foreach (string subFolder in Directory.GetDirectories(folder))
+                {
                     FindIndexDatFiles(subFolder, files);
+                }
             }
             catch (UnauthorizedAccessException) { }
             catch (IOException) { }

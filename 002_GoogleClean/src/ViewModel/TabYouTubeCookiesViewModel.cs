@@ -26,8 +26,19 @@ namespace GoogleClean.ViewModel
     private int mIECookiesCount = -1;
     private int mOperaCookiesCount = -1;
     private int mSafariCookiesCount = -1;
+    /// <summary>
+    /// One instance per tab, each told its kind: Cookies for TabYouTubeCookies (App resource
+    /// TabCookiesViewModel, the YouTube cookies), GoogleAccount for TabGoogleCookies (App resource
+    /// TabGoogleCookiesViewModel, the Google cookies).
+    /// </summary>
+    private readonly BrowserCleaningType mCookieKind;
     #endregion
     #region Constructor
+    /// <summary>The YouTube cookies tab's, as the App resource TabCookiesViewModel builds it.</summary>
+    public TabYouTubeCookiesViewModel() : this(BrowserCleaningType.Cookies)
+    {
+    }
+
     public TabYouTubeCookiesViewModel(BrowserCleaningType cookieKind)
     {
       mCookieKind = cookieKind;
@@ -603,6 +614,17 @@ namespace GoogleClean.ViewModel
       return (OperaCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.OperaChromium);
     }
 
+    /// <summary>
+    /// Like the other browsers: the overlay stays up while the modal cookie manager is open.
+    /// </summary>
+    private void StartCookieManagerSafari(object obj)
+    {
+      ShowProgressOverlay(true, "Progress_Title_LoadData");
+      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.AppleSafari, BrowserCleaningType.Cookies);
+      c.ShowDialog();
+      ShowProgressOverlay(false, "Progress_Title_LoadData");
+    }
+
     private bool CanStartCookieManagerSafari(object obj)
     {
       return (SafariCookiesCount > 0) && AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection.Contains(BrowserType.AppleSafari);
@@ -691,6 +713,40 @@ namespace GoogleClean.ViewModel
         AllCookiesCount = allCookieCount;
         ShowProgressOverlay(false, "Progress_Title_LoadData");
       });
+    }
+
+    private bool IsGoogleKind
+    {
+      get { return mCookieKind == BrowserCleaningType.GoogleAccount; }
+    }
+
+    /// <summary>The overlay of this instance's own tab.</summary>
+    private void ShowProgressOverlay(bool trigger, string title)
+    {
+      if (IsGoogleKind) Controls.Tab.TabGoogleCookies.Instance.ShowProgressOverlay(trigger, title);
+      else Controls.Tab.TabYouTubeCookies.Instance.ShowProgressOverlay(trigger, title);
+    }
+
+    private int CountCookies(BrowserType browserType)
+    {
+      return IsGoogleKind ? AntiBrowserSpyLibrary.Manager.CookieManager.IsGoogleCookiesCleanupNeeded(browserType) : AntiBrowserSpyLibrary.Manager.CookieManager.IsYouTubeCookiesCleanupNeeded(browserType);
+    }
+
+    private void CleanCookies(BrowserType browserType)
+    {
+      if (IsGoogleKind) AntiBrowserSpyLibrary.Manager.CookieManager.CleanGoogleCookies(browserType);
+      else AntiBrowserSpyLibrary.Manager.CookieManager.CleanYouTubeCookies(browserType);
+    }
+
+    private int CountFlashCookies()
+    {
+      return IsGoogleKind ? AntiBrowserSpyLibrary.Manager.CookieManager.IsGoogleFlashCookiesCleanNeeded() : AntiBrowserSpyLibrary.Manager.CookieManager.IsYoutubeFlashCookiesCleanNeeded();
+    }
+
+    private void CleanFlashCookies()
+    {
+      if (IsGoogleKind) AntiBrowserSpyLibrary.Manager.CookieManager.CleanGoogleFlashCookies();
+      else AntiBrowserSpyLibrary.Manager.CookieManager.CleanYoutubeFlashCookies();
     }
   }
 }
