@@ -29,7 +29,7 @@ namespace AntiBrowserSpyLibrary.Browser
         #region members
 
         private const int Interval = 2000;
-        private static readonly ProcessTimer mInstance = new ProcessTimer();
+        private static readonly ProcessTimer s_instance = new ProcessTimer();
 
         private readonly object mLock = new object();
         private readonly HashSet<BrowserType> mRunning = new HashSet<BrowserType>();
@@ -46,7 +46,7 @@ namespace AntiBrowserSpyLibrary.Browser
 
         #region properties
 
-        public static ProcessTimer Instance { get { return mInstance; } }
+        public static ProcessTimer Instance { get { return s_instance; } }
 
         public bool IEActive { get; private set; }
         public bool EdgeActive { get; private set; }
@@ -84,7 +84,9 @@ namespace AntiBrowserSpyLibrary.Browser
             lock (mLock)
             {
                 foreach (BrowserChange change in browserChanges.Where(c => c.BrowserChangeType == BrowserChangeType.Added))
+                {
                     mIgnored.Add(change.BrowserType);
+                }
             }
         }
 
@@ -95,7 +97,7 @@ namespace AntiBrowserSpyLibrary.Browser
             Action raise;
             try
             {
-                List<BrowserType> running = EntityManager.BrowserTypes.Where(InstallManager.IsBrowserActive).ToList();
+                List<BrowserType> running = EntityManager.s_browserTypes.Where(InstallManager.IsBrowserActive).ToList();
                 var changes = new List<BrowserChange>();
                 List<BrowserType> active, ignored;
                 lock (mLock)
@@ -120,8 +122,14 @@ namespace AntiBrowserSpyLibrary.Browser
             }
             if (context == null)
             {
-                try { raise(); }
-                catch (Exception e) { G.log(e); }
+                try
+                {
+                    raise();
+                }
+                catch (Exception e)
+                {
+                    G.log(e);
+                }
             }
             else
                 context.Post(obj => raise(), null);

@@ -5,8 +5,8 @@ using AntiBrowserSpyLibrary.Utils;
 namespace AntiBrowserSpyLibrary.Cleaning
 {
     /// <summary>
-    /// One kind of trace that can be cleaned: its texts (language keys Title_X, Description_X,
-    /// LongDescription_X) and whether it needs cleaning.
+    /// One kind of trace that can be cleaned: its title (language key Title_X) and whether it
+    /// needs cleaning.
     /// </summary>
     public abstract class CleaningBase : INotifyPropertyChanged
     {
@@ -29,10 +29,6 @@ namespace AntiBrowserSpyLibrary.Cleaning
         #region properties
 
         public string Title { get { return "Title_" + mKey; } }
-
-        public string Description { get { return "Description_" + mKey; } }
-
-        public string LongDescription { get { return "LongDescription_" + mKey; } }
 
         /// <summary>The last check's or clean's answer.</summary>
         public CleaningResult CleanNeeded
@@ -85,12 +81,10 @@ namespace AntiBrowserSpyLibrary.Cleaning
             }
         }
 
-        /// <summary>Makes bindings read the texts again after the language changed.</summary>
+        /// <summary>Makes bindings read the title again after the language changed.</summary>
         public void RefreshLanguage()
         {
             OnPropertyChanged("Title");
-            OnPropertyChanged("Description");
-            OnPropertyChanged("LongDescription");
         }
 
         protected abstract CleaningResult Check();

@@ -8,7 +8,8 @@ namespace AntiBrowserSpyLibrary.Cleaning
 {
     /// <summary>
     /// Counts and removes traces in the places they are kept: rows of SQLite tables, files of a
-    /// folder, values of a registry key. A place that does not exist holds nothing.
+    /// folder, values of a registry key. A place that does not exist holds nothing. Every SQLite
+    /// file of the library is opened here.
     /// </summary>
     internal static class TraceStore
     {
@@ -21,7 +22,7 @@ namespace AntiBrowserSpyLibrary.Cleaning
         internal static long CountRows(string database, params string[] tables)
         {
             if (!File.Exists(database)) return 0;
-            using (SqliteConnection connection = Open(database))
+            using (SqliteConnection connection = Open(database, SqliteOpenMode.ReadWrite))
                 return tables.Where(t => TableExists(connection, t)).Sum(t => Scalar(connection, "SELECT COUNT(*) FROM \"" + t + "\""));
         }
 
@@ -29,7 +30,7 @@ namespace AntiBrowserSpyLibrary.Cleaning
         internal static void DeleteRows(string database, params string[] tables)
         {
             if (!File.Exists(database)) return;
-            using (SqliteConnection connection = Open(database))
+            using (SqliteConnection connection = Open(database, SqliteOpenMode.ReadWrite))
             using (SqliteTransaction transaction = connection.BeginTransaction())
             {
                 foreach (string table in tables.Where(t => TableExists(connection, t)))
@@ -53,7 +54,10 @@ namespace AntiBrowserSpyLibrary.Cleaning
         internal static void DeleteFiles(string folder, string pattern)
         {
             if (!Directory.Exists(folder)) return;
-            foreach (string file in Directory.GetFiles(folder, pattern, SearchOption.AllDirectories)) File.Delete(file);
+            foreach (string file in Directory.GetFiles(folder, pattern, SearchOption.AllDirectories))
+            {
+                File.Delete(file);
+            }
         }
 
         internal static int CountRegistryValues(string keyPath)
@@ -67,10 +71,10 @@ namespace AntiBrowserSpyLibrary.Cleaning
             Registry.CurrentUser.DeleteSubKeyTree(keyPath, false);
         }
 
-        private static SqliteConnection Open(string database)
+        /// <summary>Opens an existing file; without pooling, so the file is free for the browser once the connection closes.</summary>
+        internal static SqliteConnection Open(string database, SqliteOpenMode mode)
         {
-            // No pooling, so the file is free for the browser once the connection closes.
-            var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = database, Pooling = false }.ToString());
+            var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = database, Mode = mode, Pooling = false }.ToString());
             connection.Open();
             return connection;
         }

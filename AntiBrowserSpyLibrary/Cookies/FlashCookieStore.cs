@@ -24,7 +24,9 @@ namespace AntiBrowserSpyLibrary.Cookies
             {
                 string host = Path.GetFileName(hostFolder);
                 foreach (string unused in Directory.GetFiles(hostFolder, "*.sol", SearchOption.AllDirectories))
+                {
                     hosts.Add(host);
+                }
             }
             return hosts;
         }
@@ -33,15 +35,18 @@ namespace AntiBrowserSpyLibrary.Cookies
         {
             var deleted = new HashSet<string>(hosts, StringComparer.OrdinalIgnoreCase);
             foreach (string hostFolder in GetHostFolders())
-                if (deleted.Contains(Path.GetFileName(hostFolder)))
-                    Directory.Delete(hostFolder, true);
+            {
+                if (deleted.Contains(Path.GetFileName(hostFolder))) Directory.Delete(hostFolder, true);
+            }
         }
 
         private List<string> GetHostFolders()
         {
             var folders = new List<string>();
             foreach (string randomFolder in Directory.GetDirectories(mFolder))
+            {
                 folders.AddRange(Directory.GetDirectories(randomFolder));
+            }
             return folders;
         }
     }

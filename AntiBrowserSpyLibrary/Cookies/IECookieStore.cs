@@ -23,7 +23,9 @@ namespace AntiBrowserSpyLibrary.Cookies
         {
             var hosts = new List<string>();
             foreach (string file in Directory.GetFiles(mFolder, "*.txt", SearchOption.AllDirectories))
+            {
                 hosts.AddRange(ReadRecords(file).Select(GetHost));
+            }
             return hosts;
         }
 

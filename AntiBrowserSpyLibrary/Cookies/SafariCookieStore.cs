@@ -39,7 +39,10 @@ namespace AntiBrowserSpyLibrary.Cookies
 
             var file = new List<byte>(Encoding.ASCII.GetBytes("cook"));
             file.AddRange(Int32BigEndian(pages.Count));
-            foreach (byte[] page in pages) file.AddRange(Int32BigEndian(page.Length));
+            foreach (byte[] page in pages)
+            {
+                file.AddRange(Int32BigEndian(page.Length));
+            }
             int checksum = 0;
             foreach (byte[] page in pages)
             {
@@ -87,7 +90,10 @@ namespace AntiBrowserSpyLibrary.Cookies
                 offset += cookie.Length;
             }
             page.AddRange(new byte[4]);
-            foreach (byte[] cookie in cookies) page.AddRange(cookie);
+            foreach (byte[] cookie in cookies)
+            {
+                page.AddRange(cookie);
+            }
             return page.ToArray();
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using AntiBrowserSpyLibrary.Cleaning;
 using Microsoft.Data.Sqlite;
 
 namespace AntiBrowserSpyLibrary.Cookies
@@ -10,8 +11,6 @@ namespace AntiBrowserSpyLibrary.Cookies
     internal class SqliteCookieStore : CookieStore
     {
         #region private fields
-        private static readonly object InitLock = new object();
-        private static bool sInitialized;
         private readonly string mFile;
         private readonly string mTable;
         private readonly string mHostColumn;
@@ -28,7 +27,7 @@ namespace AntiBrowserSpyLibrary.Cookies
         public override List<string> ReadHosts()
         {
             var hosts = new List<string>();
-            using (SqliteConnection connection = Open(SqliteOpenMode.ReadOnly))
+            using (SqliteConnection connection = TraceStore.Open(mFile, SqliteOpenMode.ReadOnly))
             using (SqliteCommand command = connection.CreateCommand())
             {
                 command.CommandText = "SELECT " + mHostColumn + " FROM " + mTable;
@@ -41,7 +40,7 @@ namespace AntiBrowserSpyLibrary.Cookies
 
         public override void DeleteHosts(ICollection<string> hosts)
         {
-            using (SqliteConnection connection = Open(SqliteOpenMode.ReadWrite))
+            using (SqliteConnection connection = TraceStore.Open(mFile, SqliteOpenMode.ReadWrite))
             using (SqliteTransaction transaction = connection.BeginTransaction())
             using (SqliteCommand command = connection.CreateCommand())
             {
@@ -55,23 +54,6 @@ namespace AntiBrowserSpyLibrary.Cookies
                 }
                 transaction.Commit();
             }
-        }
-
-        /// <summary>Without pooling, so the file is free for the browser once the connection closes.</summary>
-        private SqliteConnection Open(SqliteOpenMode mode)
-        {
-            lock (InitLock)
-            {
-                if (!sInitialized)
-                {
-                    SQLitePCL.Batteries_V2.Init();
-                    sInitialized = true;
-                }
-            }
-            var builder = new SqliteConnectionStringBuilder { DataSource = mFile, Mode = mode, Pooling = false };
-            var connection = new SqliteConnection(builder.ToString());
-            connection.Open();
-            return connection;
         }
     }
 }

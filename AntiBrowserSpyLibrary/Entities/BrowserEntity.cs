@@ -10,7 +10,7 @@ namespace AntiBrowserSpyLibrary.Entities
     /// <summary>A browser: Google Chrome has settings; the Chromium browsers have cleanings.</summary>
     public class BrowserEntity : EntityBase<BrowserCleaning>
     {
-        private static readonly BrowserCleaningType[] ChromiumCleanings =
+        private static readonly BrowserCleaningType[] s_chromiumCleanings =
         {
             BrowserCleaningType.History, BrowserCleaningType.Cache, BrowserCleaningType.DownloadList,
             BrowserCleaningType.FormCache, BrowserCleaningType.IconCache, BrowserCleaningType.SavedPasswords,
@@ -30,7 +30,7 @@ namespace AntiBrowserSpyLibrary.Entities
         protected override IEnumerable<BrowserCleaning> LoadCleanings()
         {
             if (!BrowserPaths.IsChromium(BrowserType)) return Enumerable.Empty<BrowserCleaning>();
-            return ChromiumCleanings.Select(type => new BrowserCleaning(this, type)).ToList();
+            return s_chromiumCleanings.Select(type => new BrowserCleaning(this, type)).ToList();
         }
     }
 }

@@ -80,9 +80,15 @@ namespace AntiBrowserSpyLibrary.Entities
                 if (Settings == null)
                 {
                     var cleanings = new ObservableCollection<TCleaning>(LoadCleanings());
-                    foreach (TCleaning cleaning in cleanings) cleaning.PropertyChanged += OnCleaningChanged;
+                    foreach (TCleaning cleaning in cleanings)
+                    {
+                        cleaning.PropertyChanged += OnCleaningChanged;
+                    }
                     var settings = new ObservableCollection<BrowserSetting>(LoadSettings());
-                    foreach (BrowserSetting setting in settings) setting.PropertyChanged += OnSettingChanged;
+                    foreach (BrowserSetting setting in settings)
+                    {
+                        setting.PropertyChanged += OnSettingChanged;
+                    }
                     // A changed suggestion (wizard, suggestion panel, reset) changes which settings are wrong.
                     SettingBase.PreferredStatusChanged += (type, value) => RefreshWrongSettingsCount();
                     Cleanings = cleanings;
@@ -97,7 +103,10 @@ namespace AntiBrowserSpyLibrary.Entities
         public void RefreshCleaningsAndCount()
         {
             if (Cleanings == null) return;
-            foreach (TCleaning cleaning in Cleanings) cleaning.Refresh();
+            foreach (TCleaning cleaning in Cleanings)
+            {
+                cleaning.Refresh();
+            }
             RefreshCleaningCount();
         }
 
@@ -105,7 +114,10 @@ namespace AntiBrowserSpyLibrary.Entities
         public void RefreshSettingsAndCount()
         {
             if (Settings == null) return;
-            foreach (BrowserSetting setting in Settings) setting.Refresh();
+            foreach (BrowserSetting setting in Settings)
+            {
+                setting.Refresh();
+            }
             RefreshWrongSettingsCount();
         }
 
@@ -120,7 +132,9 @@ namespace AntiBrowserSpyLibrary.Entities
         {
             if (Settings == null) return;
             foreach (BrowserSetting setting in Settings.Where(IsWrong).ToList())
+            {
                 setting.SetValue(setting.SettingBase.PreferredValue);
+            }
             RefreshWrongSettingsCount();
         }
 

@@ -6,9 +6,9 @@ namespace AntiBrowserSpyLibrary.IniFiles
     /// <summary>The library's configuration: L tells the controls when the language changes.</summary>
     public static class Configuration
     {
-        private static readonly LanguageNotifier sLanguage = new LanguageNotifier();
+        private static readonly LanguageNotifier s_language = new LanguageNotifier();
 
-        public static LanguageNotifier L { get { return sLanguage; } }
+        public static LanguageNotifier L { get { return s_language; } }
     }
 
     /// <summary>Raises PropertyChanged for all texts whenever the current language changes.</summary>

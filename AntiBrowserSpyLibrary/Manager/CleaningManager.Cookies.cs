@@ -22,8 +22,10 @@ namespace AntiBrowserSpyLibrary.Manager
                 BrowserType.MicrosoftEdge, BrowserType.AppleSafari, BrowserType.OperaChromium
             };
             foreach (BrowserType browser in browsers)
+            {
                 if (InstallManager.IsBrowserInstalled(browser))
                     counts[browser] = google ? CookieManager.IsGoogleCookiesCleanupNeeded(browser) : CookieManager.IsYouTubeCookiesCleanupNeeded(browser);
+            }
             counts[BrowserType.AdobeFlash] = google ? CookieManager.IsGoogleFlashCookiesCleanNeeded() : CookieManager.IsYoutubeFlashCookiesCleanNeeded();
             return counts;
         }

@@ -19,19 +19,18 @@ namespace AntiBrowserSpyLibrary.Manager
     {
         #region places
 
-        // Per profile: the database and its tables.
-        private static readonly Dictionary<BrowserCleaningType, (string File, string[] Tables)> ChromiumDatabases =
-            new Dictionary<BrowserCleaningType, (string File, string[] Tables)>
-            {
-                { BrowserCleaningType.History, ("History", new[] { "visits", "urls", "keyword_search_terms" }) },
-                { BrowserCleaningType.DownloadList, ("History", new[] { "downloads", "downloads_url_chains" }) },
-                { BrowserCleaningType.FormCache, ("Web Data", new[] { "autofill" }) },
-                { BrowserCleaningType.IconCache, ("Favicons", new[] { "favicons", "favicon_bitmaps", "icon_mapping" }) },
-                { BrowserCleaningType.SavedPasswords, ("Login Data", new[] { "logins" }) }
-            };
+        // Per profile: the database, then its tables.
+        private static readonly Dictionary<BrowserCleaningType, string[]> s_chromiumDatabases = new Dictionary<BrowserCleaningType, string[]>
+        {
+            { BrowserCleaningType.History, new[] { "History", "visits", "urls", "keyword_search_terms" } },
+            { BrowserCleaningType.DownloadList, new[] { "History", "downloads", "downloads_url_chains" } },
+            { BrowserCleaningType.FormCache, new[] { "Web Data", "autofill" } },
+            { BrowserCleaningType.IconCache, new[] { "Favicons", "favicons", "favicon_bitmaps", "icon_mapping" } },
+            { BrowserCleaningType.SavedPasswords, new[] { "Login Data", "logins" } }
+        };
 
         // Per profile: the folder whose files are the traces.
-        private static readonly Dictionary<BrowserCleaningType, string> ChromiumFolders = new Dictionary<BrowserCleaningType, string>
+        private static readonly Dictionary<BrowserCleaningType, string> s_chromiumFolders = new Dictionary<BrowserCleaningType, string>
         {
             { BrowserCleaningType.Cache, "Cache" },
             { BrowserCleaningType.DOMCookies, "Local Storage" }
@@ -42,26 +41,27 @@ namespace AntiBrowserSpyLibrary.Manager
         #region browsers
 
         /// <summary>
-        /// Whether a Chromium browser's profiles hold these traces; ColdStart while it runs,
-        /// NotNeeded for what is not a cleaning of this library.
+        /// Whether a Chromium browser's profiles hold these traces (CheckCleaningOption has made
+        /// sure it does not run); NotNeeded for what is not a cleaning of this library.
         /// </summary>
         internal static CleaningResult CheckEntityCleaning(BrowserType browser, BrowserCleaningType cleaningType)
         {
             if (!IsChromiumCleaning(browser, cleaningType)) return CleaningResult.NotNeeded;
-            if (InstallManager.IsBrowserActive(browser)) return CleaningResult.ColdStart;
             return Run(() => BrowserPaths.GetProfileFolders(browser).Sum(profile => ChromiumTraces(profile, cleaningType, false)) > 0
                 ? CleaningResult.CleaningNeeded
                 : CleaningResult.NotNeeded);
         }
 
-        /// <summary>Removes the traces from every profile; with onlyWhenClosed nothing is touched while the browser runs (ColdStart).</summary>
-        internal static CleaningResult CleanEntityCleaning(BrowserType browser, BrowserCleaningType cleaningType, bool onlyWhenClosed)
+        /// <summary>Removes the traces from every profile (CleanOption has made sure the browser does not run).</summary>
+        internal static CleaningResult CleanEntityCleaning(BrowserType browser, BrowserCleaningType cleaningType)
         {
             if (!IsChromiumCleaning(browser, cleaningType)) return CleaningResult.NotNeeded;
-            if (onlyWhenClosed && InstallManager.IsBrowserActive(browser)) return CleaningResult.ColdStart;
             return Run(() =>
             {
-                foreach (string profile in BrowserPaths.GetProfileFolders(browser)) ChromiumTraces(profile, cleaningType, true);
+                foreach (string profile in BrowserPaths.GetProfileFolders(browser))
+                {
+                    ChromiumTraces(profile, cleaningType, true);
+                }
                 return CleaningResult.Success;
             });
         }
@@ -87,21 +87,22 @@ namespace AntiBrowserSpyLibrary.Manager
 
         private static bool IsChromiumCleaning(BrowserType browser, BrowserCleaningType cleaningType)
         {
-            return BrowserPaths.IsChromium(browser) && (ChromiumDatabases.ContainsKey(cleaningType) || ChromiumFolders.ContainsKey(cleaningType));
+            return BrowserPaths.IsChromium(browser) && (s_chromiumDatabases.ContainsKey(cleaningType) || s_chromiumFolders.ContainsKey(cleaningType));
         }
 
         /// <summary>Counts the traces of one profile; deletes them too when asked.</summary>
         private static long ChromiumTraces(string profile, BrowserCleaningType cleaningType, bool delete)
         {
-            (string File, string[] Tables) database;
-            if (ChromiumDatabases.TryGetValue(cleaningType, out database))
+            string[] database;
+            if (s_chromiumDatabases.TryGetValue(cleaningType, out database))
             {
-                string file = Path.Combine(profile, database.File);
-                long rows = TraceStore.CountRows(file, database.Tables);
-                if (delete && rows > 0) TraceStore.DeleteRows(file, database.Tables);
+                string file = Path.Combine(profile, database[0]);
+                string[] tables = database.Skip(1).ToArray();
+                long rows = TraceStore.CountRows(file, tables);
+                if (delete && rows > 0) TraceStore.DeleteRows(file, tables);
                 return rows;
             }
-            string folder = Path.Combine(profile, ChromiumFolders[cleaningType]);
+            string folder = Path.Combine(profile, s_chromiumFolders[cleaningType]);
             int files = TraceStore.CountFiles(folder, "*");
             if (delete && files > 0) TraceStore.DeleteFiles(folder, "*");
             return files;
@@ -119,7 +120,7 @@ namespace AntiBrowserSpyLibrary.Manager
         }
 
         /// <summary>Removes Google Earth's or Picasa's cache or Google Earth's search history.</summary>
-        internal static CleaningResult CleanEntityCleaning(GoogleType product, Actions action, bool onlyWhenClosed)
+        internal static CleaningResult CleanEntityCleaning(GoogleType product, Actions action)
         {
             if (!IsGoogleCleaning(product, action)) return CleaningResult.NotNeeded;
             return Run(() =>
@@ -165,8 +166,22 @@ namespace AntiBrowserSpyLibrary.Manager
             {
                 return action();
             }
-            catch (Exception e) when (e is SqliteException || e is IOException || e is UnauthorizedAccessException
-                                      || e is System.Security.SecurityException)
+            catch (SqliteException e)
+            {
+                G.log(e);
+                return CleaningResult.Error;
+            }
+            catch (IOException e)
+            {
+                G.log(e);
+                return CleaningResult.Error;
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                G.log(e);
+                return CleaningResult.Error;
+            }
+            catch (System.Security.SecurityException e)
             {
                 G.log(e);
                 return CleaningResult.Error;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using AbSettings;
+using AntiBrowserSpyLibrary.Cleaning;
 using AntiBrowserSpyLibrary.Utils;
 using Microsoft.Data.Sqlite;
 using Microsoft.Win32;
@@ -54,7 +55,7 @@ namespace AntiBrowserSpyLibrary.Manager
                 case BrowserCleaningType.AddressBarHistory:
                     return RunTraceQueries(GetTraceQueries(browser, cleaningType), true, onlyGoogleEntries);
                 default:
-                    return CleanEntityCleaning(browser, cleaningType, onlyGoogleEntries);
+                    return CleanEntityCleaning(browser, cleaningType);
             }
         }
 
@@ -106,7 +107,7 @@ namespace AntiBrowserSpyLibrary.Manager
                             return CleaningResult.NotNeeded;
                     }
                 default:
-                    return clean ? CleanEntityCleaning(googleType, action, onlyGoogleEntries) : CheckEntityCleaning(googleType, action);
+                    return clean ? CleanEntityCleaning(googleType, action) : CheckEntityCleaning(googleType, action);
             }
         }
 
@@ -124,7 +125,7 @@ namespace AntiBrowserSpyLibrary.Manager
         /// looked at: Earth's dbCache.dat files and Picasa's thumbnail databases. Picasa's other
         /// files in db3 (such as imagedata_caption.pmp, the captions) are the user's data.
         /// </summary>
-        private static readonly Dictionary<GoogleType, string[]> GoogleAppDatabases = new Dictionary<GoogleType, string[]>
+        private static readonly Dictionary<GoogleType, string[]> s_googleAppDatabases = new Dictionary<GoogleType, string[]>
         {
             { GoogleType.Earth, new[] { "GoogleEarth", "dbCache.dat*" } },
             { GoogleType.Picasa, new[] { Path.Combine("Picasa2", "db3"), "thumbs*.db" } }
@@ -136,15 +137,15 @@ namespace AntiBrowserSpyLibrary.Manager
         /// </summary>
         private static List<string> GoogleAppCacheFiles(GoogleType product)
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google", GoogleAppDatabases[product][0]);
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Google", s_googleAppDatabases[product][0]);
             if (!Directory.Exists(folder)) return new List<string>();
-            return Directory.GetFiles(folder, GoogleAppDatabases[product][1]).Where(f => new FileInfo(f).Length > 0).ToList();
+            return Directory.GetFiles(folder, s_googleAppDatabases[product][1]).Where(f => new FileInfo(f).Length > 0).ToList();
         }
 
         private static CleaningResult HandleGoogleAppFiles(bool clean)
         {
             var files = new List<string>();
-            foreach (GoogleType product in GoogleAppDatabases.Keys)
+            foreach (GoogleType product in s_googleAppDatabases.Keys)
             {
                 files.AddRange(GoogleAppCacheFiles(product));
             }
@@ -153,7 +154,9 @@ namespace AntiBrowserSpyLibrary.Manager
             try
             {
                 foreach (string file in files)
+                {
                     File.Delete(file);
+                }
                 return CleaningResult.Success;
             }
             catch (Exception ex)
@@ -323,7 +326,8 @@ namespace AntiBrowserSpyLibrary.Manager
                 foreach (TraceQuery query in queries)
                 {
                     if (!File.Exists(query.File)) continue;
-                    using (SqliteConnection connection = OpenTraceDatabase(query.File))
+                    // Read and write also for a check: a read-only Firefox file in WAL mode may not open.
+                    using (SqliteConnection connection = TraceStore.Open(query.File, SqliteOpenMode.ReadWrite))
                     {
                         var ids = new List<long>();
                         using (SqliteCommand select = new SqliteCommand(query.Select, connection))
@@ -364,30 +368,6 @@ namespace AntiBrowserSpyLibrary.Manager
                 G.log(ex);
                 return CleaningResult.Error;
             }
-        }
-
-        private static readonly object mSqliteLock = new object();
-        private static bool mSqliteReady;
-
-        /// <summary>Opens an existing file; read and write, since a read-only Firefox file in WAL mode may not open.</summary>
-        private static SqliteConnection OpenTraceDatabase(string file)
-        {
-            // The checks run on several threads at once; SQLite is set up by the first.
-            lock (mSqliteLock)
-            {
-                if (!mSqliteReady)
-                    SQLitePCL.Batteries_V2.Init();
-                mSqliteReady = true;
-            }
-            var builder = new SqliteConnectionStringBuilder
-            {
-                DataSource = file,
-                Mode = SqliteOpenMode.ReadWrite,
-                Pooling = false
-            };
-            var connection = new SqliteConnection(builder.ToString());
-            connection.Open();
-            return connection;
         }
 
         #endregion

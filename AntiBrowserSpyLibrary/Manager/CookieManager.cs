@@ -17,7 +17,7 @@ namespace AntiBrowserSpyLibrary.Manager
     public static class CookieManager
     {
         #region private fields
-        private static readonly object ProtectedLock = new object();
+        private static readonly object s_protectedLock = new object();
         private const string ProtectedKeyPrefix = "ProtectedCookies_";
         #endregion
 
@@ -33,7 +33,9 @@ namespace AntiBrowserSpyLibrary.Manager
             if (hosts == null) return items;
             HashSet<string> protectedHosts = GetProtectedHosts(browserType);
             foreach (string host in SortHosts(hosts.Where(h => !protectedHosts.Contains(h))))
+            {
                 items.Add(new CookieListItem { Source = host });
+            }
             return items;
         }
 
@@ -42,13 +44,15 @@ namespace AntiBrowserSpyLibrary.Manager
         {
             var items = new ObservableCollection<CookieListItem>();
             foreach (string host in SortHosts(GetProtectedHosts(browserType)))
+            {
                 items.Add(new CookieListItem { Source = host });
+            }
             return items;
         }
 
         public static void ProtectCookies(IEnumerable<CookieListItem> items, BrowserType browserType)
         {
-            lock (ProtectedLock)
+            lock (s_protectedLock)
             {
                 HashSet<string> protectedHosts = GetProtectedHosts(browserType);
                 protectedHosts.UnionWith(items.Select(i => i.Source));
@@ -58,7 +62,7 @@ namespace AntiBrowserSpyLibrary.Manager
 
         public static void UnProtectCookies(IEnumerable<CookieListItem> items, BrowserType browserType)
         {
-            lock (ProtectedLock)
+            lock (s_protectedLock)
             {
                 HashSet<string> protectedHosts = GetProtectedHosts(browserType);
                 protectedHosts.ExceptWith(items.Select(i => i.Source));

@@ -18,20 +18,20 @@ namespace AntiBrowserSpyLibrary.Manager
         #region members
 
         /// <summary>The browsers watched, each with a process.</summary>
-        internal static readonly BrowserType[] BrowserTypes =
+        internal static readonly BrowserType[] s_browserTypes =
         {
             BrowserType.GoogleChrome, BrowserType.Firefox, BrowserType.InternetExplorer,
             BrowserType.MicrosoftEdge, BrowserType.AppleSafari, BrowserType.OperaChromium
         };
 
         /// <summary>The Google programs with settings or cleanings.</summary>
-        internal static readonly GoogleType[] GoogleProductTypes =
+        internal static readonly GoogleType[] s_googleProductTypes =
         {
             GoogleType.Toolbar, GoogleType.Desktop, GoogleType.Earth, GoogleType.Picasa, GoogleType.Updater
         };
 
-        private static readonly object mInstanceLock = new object();
-        private static EntityManager mInstance;
+        private static readonly object s_instanceLock = new object();
+        private static EntityManager s_instance;
 
         private readonly Dictionary<BrowserType, BrowserEntity> mBrowsers = new Dictionary<BrowserType, BrowserEntity>();
         private readonly Dictionary<GoogleType, GoogleEntity> mProducts = new Dictionary<GoogleType, GoogleEntity>();
@@ -42,7 +42,7 @@ namespace AntiBrowserSpyLibrary.Manager
         {
             NotActiveBrowserCollection = new ObservableCollection<BrowserEntity>();
             NotActiveBrowserTypeCollection = new ObservableCollection<BrowserType>();
-            foreach (BrowserType type in BrowserTypes)
+            foreach (BrowserType type in s_browserTypes)
             {
                 var entity = new BrowserEntity(type) { IsActive = InstallManager.IsBrowserActive(type) };
                 mBrowsers[type] = entity;
@@ -59,7 +59,11 @@ namespace AntiBrowserSpyLibrary.Manager
         {
             get
             {
-                lock (mInstanceLock) return mInstance ?? (mInstance = new EntityManager());
+                lock (s_instanceLock)
+                {
+                    if (s_instance == null) s_instance = new EntityManager();
+                    return s_instance;
+                }
             }
         }
 
@@ -83,7 +87,7 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>The Google program with its settings and cleanings loaded; null when it is not installed.</summary>
         public GoogleEntity GetGoogleProductByType(GoogleType type)
         {
-            if (!GoogleProductTypes.Contains(type) || !InstallManager.IsGoogleProductInstalled(type)) return null;
+            if (!s_googleProductTypes.Contains(type) || !InstallManager.IsGoogleProductInstalled(type)) return null;
             GoogleEntity entity;
             lock (mProducts)
             {
@@ -106,10 +110,13 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>Makes the loaded settings of this type read their value again.</summary>
         internal static void RefreshLoadedSetting(BrowserType browser, SettingType type)
         {
-            EntityManager manager = mInstance;
+            EntityManager manager = s_instance;
             BrowserEntity entity;
             if (manager == null || !manager.mBrowsers.TryGetValue(browser, out entity) || entity.Settings == null) return;
-            foreach (BrowserSetting setting in entity.Settings.Where(s => s.SettingType == type)) setting.Refresh();
+            foreach (BrowserSetting setting in entity.Settings.Where(s => s.SettingType == type))
+            {
+                setting.Refresh();
+            }
         }
 
         private void OnBrowserChanges(List<BrowserChange> browserChanges, List<BrowserType> browserActive, List<BrowserType> browserIgnored)
@@ -132,7 +139,10 @@ namespace AntiBrowserSpyLibrary.Manager
                     NotActiveBrowserCollection.Add(entity);
                 }
             }
-            lock (mProducts) UpdateToolbarActive();
+            lock (mProducts)
+            {
+                UpdateToolbarActive();
+            }
         }
 
         private void UpdateToolbarActive()

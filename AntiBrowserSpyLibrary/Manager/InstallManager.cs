@@ -1,6 +1,4 @@
-using System;
 using System.Diagnostics;
-using System.IO;
 using AntiBrowserSpyLibrary.Utils;
 using Microsoft.Win32;
 
@@ -21,21 +19,23 @@ namespace AntiBrowserSpyLibrary.Manager
             string name = BrowserPaths.GetProcessName(browser);
             if (name == null) return false;
             Process[] processes = Process.GetProcessesByName(name);
-            foreach (Process process in processes) process.Dispose();
+            foreach (Process process in processes)
+            {
+                process.Dispose();
+            }
             return processes.Length > 0;
         }
 
         /// <summary>
         /// A Google product counts as installed when its key under the user's Software\Google
-        /// exists; GoogleApps when that key exists at all; SearchHistory and Browser when Chrome or
-        /// Firefox has user data.
+        /// exists; GoogleApps when that key exists at all; SearchHistory when Chrome or Firefox has
+        /// user data.
         /// </summary>
         public static bool IsGoogleProductInstalled(GoogleType product)
         {
             switch (product)
             {
                 case GoogleType.SearchHistory:
-                case GoogleType.Browser:
                     return IsBrowserInstalled(BrowserType.GoogleChrome) || IsBrowserInstalled(BrowserType.Firefox);
                 case GoogleType.GoogleApps:
                     return GoogleKeyExists(null);

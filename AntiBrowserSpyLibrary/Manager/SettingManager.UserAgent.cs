@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -23,7 +22,7 @@ namespace AntiBrowserSpyLibrary.Manager
 
         /// <summary>Internet Explorer: the parts of its user agent that the user's registry may override.</summary>
         private const string IEUserAgentKey = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\5.0\User Agent";
-        private static readonly Dictionary<string, string> IEMaskedUserAgent = new Dictionary<string, string>
+        private static readonly Dictionary<string, string> s_ieMaskedUserAgent = new Dictionary<string, string>
         {
             { "Version", "MSIE 9.0" },
             { "Platform", "Windows NT 6.1" }
@@ -94,12 +93,22 @@ namespace AntiBrowserSpyLibrary.Manager
                 if (!File.Exists(localState)) continue;
                 JObject root = JObject.Parse(File.ReadAllText(localState));
                 JObject browser = root["browser"] as JObject;
-                if (browser == null) root["browser"] = browser = new JObject();
+                if (browser == null)
+                {
+                    browser = new JObject();
+                    root["browser"] = browser;
+                }
                 JArray flags = browser["enabled_labs_experiments"] as JArray;
-                if (flags == null) browser["enabled_labs_experiments"] = flags = new JArray();
+                if (flags == null)
+                {
+                    flags = new JArray();
+                    browser["enabled_labs_experiments"] = flags;
+                }
 
                 foreach (JToken flag in flags.Where(f => (string)f == ChromeUserAgentFlag).ToList())
+                {
                     flag.Remove();
+                }
                 if (enable)
                     flags.Add(ChromeUserAgentFlag);
                 File.WriteAllText(localState, root.ToString(Formatting.None));
@@ -114,7 +123,7 @@ namespace AntiBrowserSpyLibrary.Manager
             using (RegistryKey key = enable ? Registry.CurrentUser.CreateSubKey(IEUserAgentKey) : Registry.CurrentUser.OpenSubKey(IEUserAgentKey, true))
             {
                 if (key == null) return true;
-                foreach (var part in IEMaskedUserAgent)
+                foreach (var part in s_ieMaskedUserAgent)
                 {
                     if (enable)
                         key.SetValue(part.Key, part.Value, RegistryValueKind.String);

@@ -8,15 +8,16 @@ using AntiBrowserSpyLibrary.Utils;
 namespace AntiBrowserSpyLibrary.Manager
 {
     /// <summary>
-    /// Reads and writes settings: Chrome's in its Preferences file, the Google programs' in the
-    /// registry, Google Analytics in the hosts file and GoogleClean's own switches in its settings.
+    /// Lists the settings and reads and writes them: Chrome's in its Preferences file, Google
+    /// Analytics in the hosts file and GoogleClean's own switches in its settings (a GoogleSetting
+    /// reads and writes its program's registry value itself).
     /// </summary>
     public static partial class SettingManager
     {
         #region members
 
-        private static readonly object mLock = new object();
-        private static readonly Dictionary<SettingType, SettingBase> mSettingBases = new Dictionary<SettingType, SettingBase>();
+        private static readonly object s_lock = new object();
+        private static readonly Dictionary<SettingType, SettingBase> s_settingBases = new Dictionary<SettingType, SettingBase>();
 
         #endregion
 
@@ -25,10 +26,10 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>The shared description of a setting type.</summary>
         internal static SettingBase GetSettingBase(SettingType type)
         {
-            lock (mLock)
+            lock (s_lock)
             {
                 SettingBase settingBase;
-                if (!mSettingBases.TryGetValue(type, out settingBase))
+                if (!s_settingBases.TryGetValue(type, out settingBase))
                 {
                     bool preferred;
                     if (type == SettingType.GlobalGaDisabled)
@@ -37,7 +38,7 @@ namespace AntiBrowserSpyLibrary.Manager
                         settingBase = new SettingBase(type, type.ToString(), preferred);
                     else
                         settingBase = new SettingBase(type, type.ToString(), false);
-                    mSettingBases[type] = settingBase;
+                    s_settingBases[type] = settingBase;
                 }
                 return settingBase;
             }
@@ -46,7 +47,10 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>The setting descriptions made so far.</summary>
         internal static List<SettingBase> GetSettingBases()
         {
-            lock (mLock) return mSettingBases.Values.ToList();
+            lock (s_lock)
+            {
+                return s_settingBases.Values.ToList();
+            }
         }
 
         /// <summary>The settings of a browser (only Google Chrome has any); values are read on Refresh.</summary>
@@ -102,16 +106,6 @@ namespace AntiBrowserSpyLibrary.Manager
             }
             if (refreshSettings) EntityManager.RefreshLoadedSetting(browser, type);
             return written;
-        }
-
-        internal static bool CheckSetting(GoogleType product, SettingType type)
-        {
-            return GoogleProductSettings.Read(product, type);
-        }
-
-        internal static bool SetSetting(GoogleType product, SettingType type, bool value)
-        {
-            return GoogleProductSettings.Write(product, type, value);
         }
 
         #endregion

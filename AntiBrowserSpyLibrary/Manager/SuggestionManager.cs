@@ -18,7 +18,7 @@ namespace AntiBrowserSpyLibrary.Manager
         private const string KeyPrefix = "SuggestedSettingState_";
 
         // The wizard's answers before the wizard ran.
-        private static readonly Dictionary<SettingType, bool> AnswerDefaults = new Dictionary<SettingType, bool>
+        private static readonly Dictionary<SettingType, bool> s_answerDefaults = new Dictionary<SettingType, bool>
         {
             { SettingType.AlwaysKeepGooglePassword, false },
             { SettingType.DeleteGoogleHistory, true },
@@ -34,7 +34,10 @@ namespace AntiBrowserSpyLibrary.Manager
         public static void SetSuggestedSettingState(SettingType type, bool state)
         {
             G.Sk.SetEntry(KeyPrefix + type, state);
-            foreach (SettingBase settingBase in SettingManager.GetSettingBases()) settingBase.OnPreferredValueChanged();
+            foreach (SettingBase settingBase in SettingManager.GetSettingBases())
+            {
+                settingBase.OnPreferredValueChanged();
+            }
             SettingBase.RaisePreferredStatusChanged(type, state);
         }
 
@@ -55,7 +58,7 @@ namespace AntiBrowserSpyLibrary.Manager
         private static bool GetDefaultState(SettingType type)
         {
             bool state;
-            if (AnswerDefaults.TryGetValue(type, out state)) return state;
+            if (s_answerDefaults.TryGetValue(type, out state)) return state;
             return SettingManager.GetSettingBase(type).DefaultValue;
         }
 
@@ -66,7 +69,7 @@ namespace AntiBrowserSpyLibrary.Manager
         /// <summary>All suggestions back to their defaults.</summary>
         public static void ApplyDefaultSettings()
         {
-            var types = AnswerDefaults.Keys.Concat(SettingManager.GetSettingBases().Select(s => s.SettingType)).Distinct().ToList();
+            var types = s_answerDefaults.Keys.Concat(SettingManager.GetSettingBases().Select(s => s.SettingType)).Distinct().ToList();
             ResetStates(types);
         }
 

@@ -20,7 +20,12 @@ namespace AntiBrowserSpyLibrary.Setting
         {
             public Entry(string path, JToken on, JToken off, bool missingIsOn, bool preferred, bool listed = true)
             {
-                Path = path; On = on; Off = off; MissingIsOn = missingIsOn; Preferred = preferred; Listed = listed;
+                Path = path;
+                On = on;
+                Off = off;
+                MissingIsOn = missingIsOn;
+                Preferred = preferred;
+                Listed = listed;
             }
 
             public string Path { get; private set; }
@@ -32,7 +37,7 @@ namespace AntiBrowserSpyLibrary.Setting
         }
 
         // Ordered as they are listed.
-        private static readonly List<KeyValuePair<SettingType, Entry>> Entries = new List<KeyValuePair<SettingType, Entry>>
+        private static readonly List<KeyValuePair<SettingType, Entry>> s_entries = new List<KeyValuePair<SettingType, Entry>>
         {
             Make(SettingType.SaveUrl, new Entry("history.saving_disabled", false, true, true, false)),
             Make(SettingType.AutoFillForm, new Entry("autofill.enabled", true, false, true, false)),
@@ -58,13 +63,13 @@ namespace AntiBrowserSpyLibrary.Setting
 
         private static Entry Find(SettingType type)
         {
-            return Entries.Where(e => e.Key == type).Select(e => e.Value).FirstOrDefault();
+            return s_entries.Where(e => e.Key == type).Select(e => e.Value).FirstOrDefault();
         }
 
         /// <summary>The settings the Chrome tabs list, in order.</summary>
         internal static IEnumerable<SettingType> ListedSettings
         {
-            get { return Entries.Where(e => e.Value.Listed).Select(e => e.Key); }
+            get { return s_entries.Where(e => e.Value.Listed).Select(e => e.Key); }
         }
 
         internal static bool TryGetPreferred(SettingType type, out bool preferred)
@@ -104,7 +109,11 @@ namespace AntiBrowserSpyLibrary.Setting
             foreach (string name in names.Take(names.Length - 1))
             {
                 var child = parent[name] as JObject;
-                if (child == null) parent[name] = child = new JObject();
+                if (child == null)
+                {
+                    child = new JObject();
+                    parent[name] = child;
+                }
                 parent = child;
             }
             parent[names.Last()] = (value ? entry.On : entry.Off).DeepClone();
@@ -113,7 +122,12 @@ namespace AntiBrowserSpyLibrary.Setting
                 File.WriteAllText(PreferencesFile, root.ToString(Formatting.None));
                 return true;
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            catch (IOException e)
+            {
+                G.log(e);
+                return false;
+            }
+            catch (UnauthorizedAccessException e)
             {
                 G.log(e);
                 return false;
@@ -128,7 +142,17 @@ namespace AntiBrowserSpyLibrary.Setting
             {
                 return JObject.Parse(File.ReadAllText(file));
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is JsonException)
+            catch (IOException e)
+            {
+                G.log(e);
+                return null;
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                G.log(e);
+                return null;
+            }
+            catch (JsonException e)
             {
                 G.log(e);
                 return null;

@@ -22,7 +22,11 @@ namespace AntiBrowserSpyLibrary.Setting
         {
             public Entry(GoogleType product, SettingType type, string valueName, bool missingIsOn, bool preferred)
             {
-                Product = product; Type = type; ValueName = valueName; MissingIsOn = missingIsOn; Preferred = preferred;
+                Product = product;
+                Type = type;
+                ValueName = valueName;
+                MissingIsOn = missingIsOn;
+                Preferred = preferred;
             }
 
             public GoogleType Product { get; private set; }
@@ -33,7 +37,7 @@ namespace AntiBrowserSpyLibrary.Setting
         }
 
         // Ordered as they are listed.
-        private static readonly List<Entry> Entries = new List<Entry>
+        private static readonly List<Entry> s_entries = new List<Entry>
         {
             new Entry(GoogleType.Toolbar, SettingType.ToolbarSearchHistory, "SearchHistory", true, false),
             new Entry(GoogleType.Toolbar, SettingType.ToolbarAutocompleteForms, "AutoFill", true, false),
@@ -59,7 +63,7 @@ namespace AntiBrowserSpyLibrary.Setting
 
         private static Entry Find(GoogleType product, SettingType type)
         {
-            return Entries.FirstOrDefault(e => e.Product == product && e.Type == type);
+            return s_entries.FirstOrDefault(e => e.Product == product && e.Type == type);
         }
 
         /// <summary>Google Desktop's index files, which the encryption setting encrypts.</summary>
@@ -70,12 +74,12 @@ namespace AntiBrowserSpyLibrary.Setting
 
         internal static IEnumerable<SettingType> GetSettings(GoogleType product)
         {
-            return Entries.Where(e => e.Product == product).Select(e => e.Type);
+            return s_entries.Where(e => e.Product == product).Select(e => e.Type);
         }
 
         internal static bool TryGetPreferred(SettingType type, out bool preferred)
         {
-            Entry entry = Entries.FirstOrDefault(e => e.Type == type);
+            Entry entry = s_entries.FirstOrDefault(e => e.Type == type);
             preferred = entry != null && entry.Preferred;
             return entry != null;
         }
@@ -108,7 +112,17 @@ namespace AntiBrowserSpyLibrary.Setting
                     key.SetValue(entry.ValueName, value ? 1 : 0, RegistryValueKind.DWord);
                 return true;
             }
-            catch (Exception e) when (e is UnauthorizedAccessException || e is IOException || e is System.Security.SecurityException)
+            catch (UnauthorizedAccessException e)
+            {
+                G.log(e);
+                return false;
+            }
+            catch (IOException e)
+            {
+                G.log(e);
+                return false;
+            }
+            catch (System.Security.SecurityException e)
             {
                 G.log(e);
                 return false;

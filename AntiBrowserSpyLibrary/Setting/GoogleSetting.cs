@@ -1,4 +1,3 @@
-using AntiBrowserSpyLibrary.Manager;
 using AntiBrowserSpyLibrary.Utils;
 
 namespace AntiBrowserSpyLibrary.Setting
@@ -20,12 +19,12 @@ namespace AntiBrowserSpyLibrary.Setting
 
         protected override bool Read()
         {
-            return SettingManager.CheckSetting(GoogleType, SettingType);
+            return GoogleProductSettings.Read(GoogleType, SettingType);
         }
 
         protected override bool Write(bool value)
         {
-            return SettingManager.SetSetting(GoogleType, SettingType, value);
+            return GoogleProductSettings.Write(GoogleType, SettingType, value);
         }
     }
 }

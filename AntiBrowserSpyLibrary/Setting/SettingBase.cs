@@ -9,9 +9,9 @@ using AntiBrowserSpyLibrary.Utils;
 namespace AntiBrowserSpyLibrary.Setting
 {
     /// <summary>
-    /// What one setting is: its type, its texts (language keys Title_X, Description_X,
-    /// LongDescription_X) and the value it should have. One instance per setting type, shared by
-    /// every place that shows the setting.
+    /// What one setting is: its type, its texts (language keys Title_X, LongDescription_X) and the
+    /// value it should have. One instance per setting type, shared by every place that shows the
+    /// setting.
     /// </summary>
     public class SettingBase : INotifyPropertyChanged
     {
@@ -55,8 +55,6 @@ namespace AntiBrowserSpyLibrary.Setting
 
         public string Title { get { return "Title_" + mKey; } }
 
-        public string Description { get { return "Description_" + mKey; } }
-
         public string LongDescription { get { return "LongDescription_" + mKey; } }
 
         /// <summary>The preferred value before any suggestion changes it.</summary>
@@ -74,12 +72,10 @@ namespace AntiBrowserSpyLibrary.Setting
 
         #region methods
 
-        /// <summary>Makes bindings read the texts again after the language changed.</summary>
+        /// <summary>Makes bindings read the title again after the language changed.</summary>
         public void RefreshLanguage()
         {
             OnPropertyChanged("Title");
-            OnPropertyChanged("Description");
-            OnPropertyChanged("LongDescription");
         }
 
         internal static void RaisePreferredStatusChanged(SettingType type, bool value)

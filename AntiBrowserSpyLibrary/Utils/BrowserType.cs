@@ -45,7 +45,6 @@ namespace AntiBrowserSpyLibrary.Utils
     /// <summary>The Google products and trace groups. Earth and GoogleEarth name one product.</summary>
     public enum GoogleType
     {
-        Browser,
         GoogleApps,
         SearchHistory,
         Toolbar,

@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Diagnostics;
 
@@ -10,20 +9,20 @@ namespace AntiBrowserSpyLibrary.Utils
     /// </summary>
     public static class HelpProvider
     {
-        private static bool? mIsDesign;
+        private static bool? s_isDesign;
 
         /// <summary>True inside the Visual Studio or Blend designer (asked once per process).</summary>
         public static bool IsDesign
         {
             get
             {
-                if (mIsDesign == null)
+                if (s_isDesign == null)
                 {
                     string process = Process.GetCurrentProcess().ProcessName.ToLowerInvariant();
-                    mIsDesign = LicenseManager.UsageMode == LicenseUsageMode.Designtime
+                    s_isDesign = LicenseManager.UsageMode == LicenseUsageMode.Designtime
                         || process == "devenv" || process == "xdesproc" || process == "wpfsurface" || process == "blend";
                 }
-                return mIsDesign.Value;
+                return s_isDesign.Value;
             }
         }
     }

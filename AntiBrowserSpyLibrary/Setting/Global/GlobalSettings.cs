@@ -16,37 +16,42 @@ namespace AntiBrowserSpyLibrary.Setting.Global
     {
         #region members
 
-        private static readonly string[] GoogleAnalyticsHosts = { "google-analytics.com", "www.google-analytics.com", "ssl.google-analytics.com" };
+        private static readonly string[] s_googleAnalyticsHosts = { "google-analytics.com", "www.google-analytics.com", "ssl.google-analytics.com" };
         private const string BlockAddress = "127.0.0.1";
-        private static readonly object mLock = new object();
-        private static GlobalSetting mGoogleAnalytics;
+        private static readonly object s_lock = new object();
+        private static GlobalSetting s_googleAnalytics;
+        private static string s_hostsFile = Path.Combine(Environment.SystemDirectory, "drivers", "etc", "hosts");
 
         #endregion
 
         #region properties
 
         /// <summary>The hosts file that blocks Google Analytics; the system's one unless set.</summary>
-        public static string HostsFile { get; set; } = Path.Combine(Environment.SystemDirectory, "drivers", "etc", "hosts");
+        public static string HostsFile
+        {
+            get { return s_hostsFile; }
+            set { s_hostsFile = value; }
+        }
 
         /// <summary>Google Analytics blocked (CurrentValue true) or not.</summary>
         public static GlobalSetting GoogleAnalytics
         {
             get
             {
-                lock (mLock)
+                lock (s_lock)
                 {
-                    if (mGoogleAnalytics == null)
+                    if (s_googleAnalytics == null)
                     {
-                        mGoogleAnalytics = new GlobalSetting(SettingManager.GetSettingBase(SettingType.GlobalGaDisabled));
-                        mGoogleAnalytics.Refresh();
+                        s_googleAnalytics = new GlobalSetting(SettingManager.GetSettingBase(SettingType.GlobalGaDisabled));
+                        s_googleAnalytics.Refresh();
                     }
-                    return mGoogleAnalytics;
+                    return s_googleAnalytics;
                 }
             }
         }
 
         /// <summary>True once the property has been read, so refreshing it creates nothing.</summary>
-        internal static bool IsGoogleAnalyticsLoaded { get { return mGoogleAnalytics != null; } }
+        internal static bool IsGoogleAnalyticsLoaded { get { return s_googleAnalytics != null; } }
 
         #endregion
 
@@ -60,9 +65,14 @@ namespace AntiBrowserSpyLibrary.Setting.Global
             {
                 var mapped = new HashSet<string>(File.ReadAllLines(HostsFile).SelectMany(line => ParseHostNames(line)),
                     StringComparer.OrdinalIgnoreCase);
-                return GoogleAnalyticsHosts.All(mapped.Contains);
+                return s_googleAnalyticsHosts.All(mapped.Contains);
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            catch (IOException e)
+            {
+                G.log(e);
+                return false;
+            }
+            catch (UnauthorizedAccessException e)
             {
                 G.log(e);
                 return false;
@@ -87,11 +97,16 @@ namespace AntiBrowserSpyLibrary.Setting.Global
                     }
                 }
                 if (block)
-                    lines.AddRange(GoogleAnalyticsHosts.Select(host => BlockAddress + " " + host));
+                    lines.AddRange(s_googleAnalyticsHosts.Select(host => BlockAddress + " " + host));
                 File.WriteAllLines(HostsFile, lines);
                 return true;
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            catch (IOException e)
+            {
+                G.log(e);
+                return false;
+            }
+            catch (UnauthorizedAccessException e)
             {
                 G.log(e);
                 return false;
@@ -110,8 +125,8 @@ namespace AntiBrowserSpyLibrary.Setting.Global
         private static string RemoveGoogleAnalytics(string line)
         {
             List<string> names = ParseHostNames(line).ToList();
-            if (!names.Any(name => GoogleAnalyticsHosts.Contains(name, StringComparer.OrdinalIgnoreCase))) return line;
-            List<string> rest = names.Where(name => !GoogleAnalyticsHosts.Contains(name, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (!names.Any(name => s_googleAnalyticsHosts.Contains(name, StringComparer.OrdinalIgnoreCase))) return line;
+            List<string> rest = names.Where(name => !s_googleAnalyticsHosts.Contains(name, StringComparer.OrdinalIgnoreCase)).ToList();
             if (rest.Count == 0) return null;
             string address = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)[0];
             return address + " " + string.Join(" ", rest);

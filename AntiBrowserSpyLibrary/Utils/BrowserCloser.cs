@@ -5,7 +5,6 @@ using AbProcessManager;
 using AbSettings;
 using AntiBrowserSpyLibrary.Manager;
 
-// The programs call BrowserCloser through AntiBrowserSpyLibrary.Utils, which every caller imports.
 namespace AntiBrowserSpyLibrary.Utils
 {
     /// <summary>Closes running browsers: asks their windows to close, then ends what still runs.</summary>
@@ -27,8 +26,10 @@ namespace AntiBrowserSpyLibrary.Utils
         public static bool CloseRunningBrowsers(bool kill)
         {
             bool allClosed = true;
-            foreach (BrowserType browser in EntityManager.BrowserTypes)
+            foreach (BrowserType browser in EntityManager.s_browserTypes)
+            {
                 allClosed &= CloseProcesses(BrowserPaths.GetProcessName(browser), kill, SecondsForAll);
+            }
             return allClosed;
         }
 
@@ -39,10 +40,15 @@ namespace AntiBrowserSpyLibrary.Utils
             {
                 if (!kill)
                 {
-                    foreach (Process process in processes) Try(() => process.CloseMainWindow());
+                    foreach (Process process in processes)
+                    {
+                        Try(() => process.CloseMainWindow());
+                    }
                     DateTime end = DateTime.Now.AddSeconds(seconds);
                     foreach (Process process in processes)
+                    {
                         Try(() => process.WaitForExit((int)Math.Max(0, (end - DateTime.Now).TotalMilliseconds)));
+                    }
                 }
                 foreach (Process process in processes)
                 {
@@ -57,23 +63,43 @@ namespace AntiBrowserSpyLibrary.Utils
             }
             finally
             {
-                foreach (Process process in processes) process.Dispose();
+                foreach (Process process in processes)
+                {
+                    process.Dispose();
+                }
             }
         }
 
         private static bool HasExited(Process process)
         {
-            try { return process.HasExited; }
-            catch (InvalidOperationException) { return true; }
-            catch (System.ComponentModel.Win32Exception) { return false; }
+            try
+            {
+                return process.HasExited;
+            }
+            catch (InvalidOperationException)
+            {
+                return true;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>A process may end or deny access between two calls: that is logged, not thrown.</summary>
         private static void Try(Action action)
         {
-            try { action(); }
-            catch (InvalidOperationException) { }
-            catch (System.ComponentModel.Win32Exception e) { G.log(e); }
+            try
+            {
+                action();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            catch (System.ComponentModel.Win32Exception e)
+            {
+                G.log(e);
+            }
         }
     }
 }
