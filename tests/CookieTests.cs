@@ -1,6 +1,5 @@
 extern alias GoogleCleanApp;
 
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -10,7 +10,6 @@ using AbCommons.Internet;
 using AbGui;
 using AbSettings;
 using AntiBrowserSpyLibrary.Browser;
-using GoogleClean.View;
 using GoogleClean.View.ProcessWatcher;
 using Forms = System.Windows.Forms;
 
