@@ -1,9 +1,12 @@
 extern alias Encrypter;
 
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Encrypter::GDesktopFilesEncrypter.Helper;
+using Encrypter::GDesktopFilesEncrypter.ViewModel;
 using Xunit;
 
 namespace Tests
@@ -46,6 +49,16 @@ namespace Tests
             {
                 EncryptionHelper.FilesProcessed -= counter;
             }
+        }
+
+        [Fact]
+        public void FailedRunIsHandedToTheWindowAsAnError()
+        {
+            // The worker's DoWork touches no WPF type; what it throws reaches WorkerCompleted as e.Error.
+            EncryptionHelper.Path = Path.Combine(TestFolders.Make(), "gone");
+            MethodInfo doWork = typeof(MainWindowViewModel).GetMethod("DoWork", BindingFlags.NonPublic | BindingFlags.Static);
+            var error = Assert.Throws<TargetInvocationException>(() => doWork.Invoke(null, new object[] { null, new DoWorkEventArgs(null) }));
+            Assert.IsType<DirectoryNotFoundException>(error.InnerException);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace GoogleRadar {
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
             this.Dispatcher.UnhandledException += Dispatcher_UnhandledException;
             Forms.Application.ThreadException += Application_ThreadException;
-            G.log("Static initialization took: " + (DateTime.Now - StartupTime).Milliseconds + "ms");
+            G.log("Static initialization took: " + (int)(DateTime.Now - StartupTime).TotalMilliseconds + "ms");
 
             GoogleRadarSettings.LoadSettings();
 

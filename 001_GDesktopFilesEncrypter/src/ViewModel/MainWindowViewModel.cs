@@ -82,11 +82,12 @@ namespace GDesktopFilesEncrypter.ViewModel
 
         static void DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            bool closedProcess = false;
             try
             {
                 // The process is restarted only if this call closed it, so a tool that was not
                 // running stays stopped.
-                bool closedProcess = ProcessHelper.CloseGoogleDesktopProcess();
+                closedProcess = ProcessHelper.CloseGoogleDesktopProcess();
                 EncryptionHelper.EncryptOrDecryptFiles();
                 if (closedProcess)
                     ProcessHelper.StartGoogleDesktopProcess();
@@ -96,9 +97,12 @@ namespace GDesktopFilesEncrypter.ViewModel
             }
             catch (Exception ex)
             {
-                // Errors are logged and swallowed, so the window still closes; a failure skips the
-                // restart.
+                // A failure is logged, the closed process is started again and the error goes on to
+                // WorkerCompleted, which shows it instead of closing the window.
                 G.log(ex);
+                if (closedProcess)
+                    ProcessHelper.StartGoogleDesktopProcess();
+                throw;
             }
 
         }
@@ -108,6 +112,11 @@ namespace GDesktopFilesEncrypter.ViewModel
         /// </summary>
         static void WorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MainWindow.Handle.processFilesTitle.Text = LanguageStrings.Instance.ErrorHappened;
+                return;
+            }
             MainWindow.Handle.Close();
         }
 

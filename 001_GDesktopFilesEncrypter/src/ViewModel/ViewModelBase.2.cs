@@ -45,8 +45,8 @@ namespace GDesktopFilesEncrypter.ViewModel
                 // raises nothing.
                 if (this.Model != value)
                 {
-                    PropertyInfo[] newAccessors = this.GetType().GetProperties(BindingFlags.Public);
-                    var oldValues = (from p in newAccessors select p.GetValue(this, null)).GetEnumerator();
+                    PropertyInfo[] newAccessors = this.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
+                    var oldValues = (from p in newAccessors select p.GetValue(this, null)).ToList().GetEnumerator();
 
                     this.model = value;
 
@@ -56,7 +56,7 @@ namespace GDesktopFilesEncrypter.ViewModel
                         object before = oldValues.Current;
                         object after = accessor.GetValue(this, null);
 
-                        if (before == null && after != null || before != null && after == null || before.Equals(after) == false)
+                        if (before == null && after != null || before != null && after == null || before != null && before.Equals(after) == false)
                         {
                             this.OnPropertyChanged(accessor.Name);
                         }
@@ -71,10 +71,10 @@ namespace GDesktopFilesEncrypter.ViewModel
 
         /// <summary>
         /// Hash and equality follow the wrapped model, so two view models over equal models are
-        /// equal. GetHashCode throws when Model is null.
+        /// equal. A null model hashes to 0.
         /// </summary>
         public override int GetHashCode() {
-            return this.Model.GetHashCode();
+            return this.Model == null ? 0 : this.Model.GetHashCode();
         }
 
         public override bool Equals(object obj) {

@@ -38,22 +38,51 @@ namespace GDesktopFilesEncrypter.ViewModel
         #endregion
 
         #region Event & Properties
-        public event AsyncCompletedEventHandler InitializationCompleted;
-    
+        private readonly object initializationLock = new object();
+        private AsyncCompletedEventHandler initializationCompleted;
+        private AsyncCompletedEventArgs initializationResult;
 
-        private void InitializationCompletedCallback(IAsyncResult result) 
+        /// <summary>
+        /// A handler added after initialization has ended is called at once with its result.
+        /// </summary>
+        public event AsyncCompletedEventHandler InitializationCompleted
         {
-              
-            if (InitializationCompleted != null)
+            add
             {
-                // A continuation runs only after the task has ended, so Cancelled is false here
-                // and the error is always null, even when Initialize threw.
-                InitializationCompleted(this, new AsyncCompletedEventArgs(null, result.IsCompleted == false, result.AsyncState));
+                lock (initializationLock)
+                {
+                    if (initializationResult == null)
+                    {
+                        initializationCompleted += value;
+                        return;
+                    }
+                }
+                value(this, initializationResult);
             }
+            remove
+            {
+                lock (initializationLock)
+                {
+                    initializationCompleted -= value;
+                }
+            }
+        }
 
-            // Handlers are raised once and then dropped; a handler added after this point is never
-            // called.
-            InitializationCompleted = null;
+        private void InitializationCompletedCallback(Task result) 
+        {
+            AsyncCompletedEventHandler handlers;
+            lock (initializationLock)
+            {
+                // The error is the one Initialize threw, if any.
+                initializationResult = new AsyncCompletedEventArgs(result.Exception, result.IsCanceled, result.AsyncState);
+                handlers = initializationCompleted;
+                // Handlers are raised once and then dropped.
+                initializationCompleted = null;
+            }
+            if (handlers != null)
+            {
+                handlers(this, initializationResult);
+            }
         }
 
 

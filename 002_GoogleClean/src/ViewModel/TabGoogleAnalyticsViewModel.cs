@@ -53,6 +53,7 @@ namespace GoogleClean.ViewModel
                     result = SettingManager.SetSetting(BrowserType.Abstract, SettingType.GlobalGaDisabled, !oldValue, false);
                     // On failure the stored value keeps its old state.
                     GASetting.CurrentValue = result ? !oldValue : oldValue;
+                    Application.Current.Dispatcher.BeginInvoke(new App.Invoker(() => TabGoogleAnalytics.Instance.gaButton.IsChecked = result ? !oldValue : oldValue));
                     TabGoogleAnalytics.Instance.ShowProgressOverlay(false, "Progress_Title_PerformAction");
                     if (!result)
                     {
@@ -70,8 +71,8 @@ namespace GoogleClean.ViewModel
                     }
                 });
 
-            // This line runs right after queueing, before the worker sets result, so result is
-            // still false here and the button shows the old value.
+            // This line runs right after queueing, before the worker sets result, so the button
+            // shows the old value until the worker sets the new one.
             TabGoogleAnalytics.Instance.gaButton.IsChecked = result ? !oldValue : oldValue;
         }
     }

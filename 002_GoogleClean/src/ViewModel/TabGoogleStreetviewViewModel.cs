@@ -288,9 +288,11 @@ namespace GoogleClean.ViewModel
         {
             try
             {
-                WebClient wc = new WebClient();
-                String data = wc.DownloadString(TemplateAddress);
-                return data;
+                using (WebClient wc = new WebClient())
+                {
+                    String data = wc.DownloadString(TemplateAddress);
+                    return data;
+                }
             }
             catch(Exception e)
             {
@@ -304,9 +306,11 @@ namespace GoogleClean.ViewModel
         {
             try
             {
-                WebClient wc = new WebClient();
-                String data = wc.DownloadString(PlaintextTemplateAddress);
-                return data;
+                using (WebClient wc = new WebClient())
+                {
+                    String data = wc.DownloadString(PlaintextTemplateAddress);
+                    return data;
+                }
             }
             catch(Exception e)
             {
@@ -400,8 +404,10 @@ namespace GoogleClean.ViewModel
             {
                 // Starting the file path itself opens it in the default PDF viewer; failures are
                 // only logged.
-                System.Diagnostics.Process p = new System.Diagnostics.Process { StartInfo = { FileName = filename } };
-                p.Start();
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process { StartInfo = { FileName = filename } })
+                {
+                    p.Start();
+                }
             }
             catch (Exception e)
             {

@@ -120,14 +120,14 @@ namespace GoogleClean.ViewModel
                 }
             }
 
-            if (!hasIe || !hasFirefox) return;
+            if (!hasIe || !hasFirefox || this.GoogleToolbar == null) return;
 
             // Init runs on a pool thread so the UI stays responsive while the overlay is shown.
             ThreadPool.QueueUserWorkItem(delegate
             {
-                TabGoogleChromeSettings.Instance.ShowProgressOverlay(true, "RefreshData");
+                TabGoogleToolbar.Instance.ShowProgressOverlay(true, "RefreshData");
                 this.GoogleToolbar.Init();
-                TabGoogleChromeSettings.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
+                TabGoogleToolbar.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");
             });
         }
 

@@ -32,6 +32,8 @@ namespace GoogleClean.ViewModel
     /// TabGoogleCookiesViewModel, the Google cookies).
     /// </summary>
     private readonly BrowserCleaningType mCookieKind;
+    /// <summary>Deletions queued and not yet done; a reload of all counts waits for them.</summary>
+    private int mPendingDeletions;
     #endregion
     #region Constructor
     /// <summary>The YouTube cookies tab's, as the App resource TabCookiesViewModel builds it.</summary>
@@ -216,6 +218,9 @@ namespace GoogleClean.ViewModel
       FlashCookiesCount = 0;
       System.Threading.ThreadPool.QueueUserWorkItem(param =>
       {
+        // Queued deletions recount their own browsers; waiting for them keeps this reload from
+        // overwriting those counts with older ones.
+        SpinWait.SpinUntil(() => Volatile.Read(ref mPendingDeletions) == 0);
         ShowProgressOverlay(true, "Progress_Title_LoadData");
         int allCookieCount = 0;
         // The counts come from the same cookie query the cookie manager handler uses. Both fill
@@ -335,7 +340,7 @@ namespace GoogleClean.ViewModel
           AllCookiesCount = allCookieCount + Math.Max(0, FlashCookiesCount);
           // The Can* predicates read counts and the not-running collection, which WPF does not
           // watch. This forces buttons to re-evaluate once the new counts are set.
-          CommandManager.InvalidateRequerySuggested();
+          System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)CommandManager.InvalidateRequerySuggested);
           ShowProgressOverlay(false, "Progress_Title_LoadData");
         }
         );
@@ -430,8 +435,7 @@ namespace GoogleClean.ViewModel
 
     /// <summary>
     /// Runs on the dispatcher of the tab's control. Each per-browser delete only queues work on the
-    /// thread pool and returns at once. InitCookies and the overlay hide therefore run before those
-    /// deletions finish.
+    /// thread pool and returns at once; the reload that InitCookies queues waits for them.
     /// </summary>
     private void DeleteAllCookies(object obj)
     {
@@ -448,8 +452,8 @@ namespace GoogleClean.ViewModel
         if (CanDeleteOperaCookies(null)) DeleteOperaCookies(null);
         if (CanDeleteSafariCookies(null)) DeleteSafariCookies(null);
         if (CanDeleteFlashCookies(null)) DeleteFlashCookies(null);
-        // Resets all counts to -1 and reloads them in the background after the deletions are
-        // queued.
+        // Resets all counts to -1 and reloads them in the background once the queued deletions
+        // are done.
         InitCookies();
         ShowProgressOverlay(false, "Progress_Title_LoadData");
       }));
@@ -636,6 +640,7 @@ namespace GoogleClean.ViewModel
     /// </summary>
     private void DeleteCookiesforBrowser(BrowserType browserType)
     {
+      Interlocked.Increment(ref mPendingDeletions);
       System.Threading.ThreadPool.QueueUserWorkItem(param =>
       {
         ShowProgressOverlay(true, "Progress_Title_PerformAction");
@@ -712,6 +717,7 @@ namespace GoogleClean.ViewModel
         }
         AllCookiesCount = allCookieCount;
         ShowProgressOverlay(false, "Progress_Title_LoadData");
+        Interlocked.Decrement(ref mPendingDeletions);
       });
     }
 

@@ -18,6 +18,8 @@ namespace GoogleRadar.Helper
         #region Variables
         private static readonly List<Tuple<GoogleType, Actions>> mCheckActionStatusList = new List<Tuple<GoogleType, Actions>>();
         private static readonly List<Tuple<BrowserType, BrowserCleaningType>> mCheckBrowserStatusList = new List<Tuple<BrowserType, BrowserCleaningType>>();
+        /// <summary>Guards both lists, which the checks' and the clean's pool threads share.</summary>
+        private static readonly object mListLock = new object();
 
         /// <summary>
         /// The finished event delegate
@@ -56,12 +58,14 @@ namespace GoogleRadar.Helper
         public void PerformCheck()
         {
             // The result lists are static, so every instance shares them; clearing here drops
-            // anything an earlier check or unfinished clean left behind, and work items from a
-            // previous call may still be adding to them.
-            mCheckActionStatusList.Clear();
-            mCheckBrowserStatusList.Clear();
-            // Each work item runs on the thread pool and nothing waits for them; results only
-            // count if they arrive before the fixed sleep below ends.
+            // anything an earlier check or unfinished clean left behind.
+            lock (mListLock)
+            {
+                mCheckActionStatusList.Clear();
+                mCheckBrowserStatusList.Clear();
+            }
+            // Each work item runs on the thread pool; the check waits below until all six are done.
+            var checksRunning = new CountdownEvent(6);
             ThreadPool.QueueUserWorkItem((_) =>
             {
                 try
@@ -73,6 +77,10 @@ namespace GoogleRadar.Helper
                 {
                     G.log("Error while checking for state");
                     G.log(ex);
+                }
+                finally
+                {
+                    checksRunning.Signal();
                 }
             });
             // async browser check
@@ -88,6 +96,10 @@ namespace GoogleRadar.Helper
                     G.log("Error while checking for state");
                     G.log(ex);
                 }
+                finally
+                {
+                    checksRunning.Signal();
+                }
             });
             ThreadPool.QueueUserWorkItem((_) =>
             {
@@ -99,6 +111,10 @@ namespace GoogleRadar.Helper
                 {
                     G.log("Error while checking for state");
                     G.log(ex);
+                }
+                finally
+                {
+                    checksRunning.Signal();
                 }
             });
             ThreadPool.QueueUserWorkItem((_) =>
@@ -113,6 +129,10 @@ namespace GoogleRadar.Helper
                     G.log("Error while checking for state");
                     G.log(ex);
                 }
+                finally
+                {
+                    checksRunning.Signal();
+                }
             });
             ThreadPool.QueueUserWorkItem((_) =>
             {
@@ -124,6 +144,10 @@ namespace GoogleRadar.Helper
                 {
                     G.log("Error while checking for state");
                     G.log(ex);
+                }
+                finally
+                {
+                    checksRunning.Signal();
                 }
             });
             // search history check
@@ -138,9 +162,14 @@ namespace GoogleRadar.Helper
                     G.log("Error while checking for state");
                     G.log(ex);
                 }
+                finally
+                {
+                    checksRunning.Signal();
+                }
             });
             // waiting for checks to exit
-            Thread.Sleep(3000);
+            checksRunning.Wait();
+            checksRunning.Dispose();
             // check if something to clean has been found
             CheckIfCleanIsSuccessful();
             // The extra two seconds are only spent on the first check in the process; later checks
@@ -192,8 +221,8 @@ namespace GoogleRadar.Helper
             PerformCheck();
             // get whether something has been found
             var traceFound = false;
-            // The lists are filled by pool threads that do not take this lock, so the count read
-            // here is only what had arrived by the end of PerformCheck.
+            // The check's pool threads have all ended with PerformCheck, so the count read here is
+            // the whole result of this check.
             lock (mSyncLock)
             {
                 traceFound = mCheckActionStatusList.Count > 0 || mCheckBrowserStatusList.Count > 0;
@@ -225,10 +254,13 @@ namespace GoogleRadar.Helper
                 var tuple = new Tuple<GoogleType, Actions>(googleType, action);
                 // Tuple compares by its items, so the same product and action is recorded only
                 // once per check.
-                if (!mCheckActionStatusList.Contains(tuple))
+                lock (mListLock)
                 {
-                    G.log("Found traces for " + googleType + " " + action);
-                    mCheckActionStatusList.Add(tuple);
+                    if (!mCheckActionStatusList.Contains(tuple))
+                    {
+                        G.log("Found traces for " + googleType + " " + action);
+                        mCheckActionStatusList.Add(tuple);
+                    }
                 }
             }
         }
@@ -250,10 +282,13 @@ namespace GoogleRadar.Helper
             if (result == CleaningResult.CleaningNeeded)
             {
                 var tuple = new Tuple<BrowserType, BrowserCleaningType>(browserType, cleaningType);
-                if (!mCheckBrowserStatusList.Contains(tuple))
+                lock (mListLock)
                 {
-                    G.log("Found traces for " + browserType + " " + cleaningType);
-                    mCheckBrowserStatusList.Add(tuple);
+                    if (!mCheckBrowserStatusList.Contains(tuple))
+                    {
+                        G.log("Found traces for " + browserType + " " + cleaningType);
+                        mCheckBrowserStatusList.Add(tuple);
+                    }
                 }
             }
         }
@@ -278,14 +313,20 @@ namespace GoogleRadar.Helper
                 var finishedGoogleList = new List<Tuple<GoogleType, Actions>>();
                 try
                 {
-                    // The clean runs on the shared static lists. A check started meanwhile clears
-                    // them and can make these loops throw; that exception is logged and the
-                    // remaining items are skipped.
+                    // The clean runs on copies of the shared static lists, so a check started
+                    // meanwhile may clear and refill them without disturbing these loops.
                     ThreadPool.QueueUserWorkItem((_) =>
                     {
                         try
                         {
-                            foreach (var browser in mCheckBrowserStatusList)
+                            List<Tuple<BrowserType, BrowserCleaningType>> browsers;
+                            List<Tuple<GoogleType, Actions>> googles;
+                            lock (mListLock)
+                            {
+                                browsers = mCheckBrowserStatusList.ToList();
+                                googles = mCheckActionStatusList.ToList();
+                            }
+                            foreach (var browser in browsers)
                             {
                                 // The third argument is passed as true for every item; items that
                                 // fail stay in the list, so the next check still finds them.
@@ -298,7 +339,7 @@ namespace GoogleRadar.Helper
                                 }
                             }
 
-                            foreach (var google in mCheckActionStatusList)
+                            foreach (var google in googles)
                             {
                                 var result = CleaningManager.CleanOption(google.Item1, google.Item2, true);
                                 if (result == CleaningResult.Success)
@@ -309,13 +350,16 @@ namespace GoogleRadar.Helper
                                 }
                             }
 
-                            foreach (var browser in finishedBrowserList)
+                            lock (mListLock)
                             {
-                                mCheckBrowserStatusList.Remove(browser);
-                            }
-                            foreach (var google in finishedGoogleList)
-                            {
-                                mCheckActionStatusList.Remove(google);
+                                foreach (var browser in finishedBrowserList)
+                                {
+                                    mCheckBrowserStatusList.Remove(browser);
+                                }
+                                foreach (var google in finishedGoogleList)
+                                {
+                                    mCheckActionStatusList.Remove(google);
+                                }
                             }
                         }
                         catch (Exception ex)

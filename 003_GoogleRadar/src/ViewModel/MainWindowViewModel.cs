@@ -405,9 +405,9 @@ namespace GoogleRadar.ViewModel {
             if (!sf)
                 return;
 
+            if (mFinishedDialogShown)
+                return;
             try {
-                if (mFinishedDialogShown)
-                    return;
                 mFinishedDialogShown = true;
                 TracesDeletedWindow window = new TracesDeletedWindow();
                 window.ShowDialog();

@@ -209,8 +209,7 @@ namespace GoogleRadar.ViewModel
             else
             {
 
-                // "hh" is a 12-hour clock with no AM/PM, so 1 pm and 1 am both read 01.
-                ActionItem item = new ActionItem(type, DateTime.Now.ToString("hh:mm:ss") + " " + text);
+                ActionItem item = new ActionItem(type, DateTime.Now.ToString("HH:mm:ss") + " " + text);
                 Items.Insert(0, item);
 
                 if (Items.Count > MaxItems)

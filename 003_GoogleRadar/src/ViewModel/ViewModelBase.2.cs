@@ -43,12 +43,12 @@ namespace GoogleRadar.ViewModel {
                     return;
 
                 var props =
-                   (from p in GetType().GetProperties(BindingFlags.Public)
-                    select p.GetValue(this, null)).GetEnumerator();
+                   (from p in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                    select p.GetValue(this, null)).ToList().GetEnumerator();
 
                 model = value;
 
-                foreach (var property in GetType().GetProperties(BindingFlags.Public)) {
+                foreach (var property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)) {
                     props.MoveNext();
                     var original = props.Current;
                     var current = property.GetValue(this, null);
@@ -57,7 +57,7 @@ namespace GoogleRadar.ViewModel {
                     // object raises no event.
                     if (((original == null) && (current != null)) ||
                         ((original != null) && (current == null)) ||
-                        !(original.Equals(current)))
+                        ((original != null) && !(original.Equals(current))))
                         OnPropertyChanged(property.Name);
                 }
             }
@@ -72,7 +72,7 @@ namespace GoogleRadar.ViewModel {
         #region Helper methods
 
         public override int GetHashCode() {
-            return Model.GetHashCode();
+            return Model == null ? 0 : Model.GetHashCode();
         }
 
         public override bool Equals(object obj) {

@@ -16,6 +16,7 @@ namespace GoogleRadar.ViewModel
     {
 
         private AsyncCompletedEventHandler _initializationCompleted;
+        private volatile AsyncCompletedEventArgs _initializationResult;
 
         protected ViewModelBase()
         {
@@ -31,16 +32,15 @@ namespace GoogleRadar.ViewModel
            
         }
 
-        private void InitializationCompletedCallback(IAsyncResult result)
+        private void InitializationCompletedCallback(Task result)
         {
-            // Copy the handler first so a concurrent unsubscribe cannot null it between the check
-            // and the call.
-            AsyncCompletedEventHandler callBack = _initializationCompleted;
+            // The result is stored before the handlers are taken, so a handler added meanwhile is
+            // either taken here or called by the add accessor, never both. The error is the one
+            // Initialize threw, if any.
+            _initializationResult = new AsyncCompletedEventArgs(result.Exception, result.IsCanceled, result.AsyncState);
+            AsyncCompletedEventHandler callBack = Interlocked.Exchange(ref _initializationCompleted, null);
             if (callBack != null)
-            	callBack(this, new AsyncCompletedEventArgs(null, !result.IsCompleted, result.AsyncState));
-            // Completion is raised once; handlers are dropped afterwards, and a handler added
-            // after this point is never called.
-            _initializationCompleted = null;
+            	callBack(this, _initializationResult);
         }
 
         public event AsyncCompletedEventHandler InitializationCompleted
@@ -57,6 +57,13 @@ namespace GoogleRadar.ViewModel
                     AsyncCompletedEventHandler newInitComplete = (AsyncCompletedEventHandler) Delegate.Combine(assumed, value);
                     initCompleted = Interlocked.CompareExchange(ref _initializationCompleted, newInitComplete, assumed);
                 } while (initCompleted != assumed);
+                // Completion is raised once; a handler added after it is called here at once.
+                if (_initializationResult != null)
+                {
+                    AsyncCompletedEventHandler late = Interlocked.Exchange(ref _initializationCompleted, null);
+                    if (late != null)
+                        late(this, _initializationResult);
+                }
             }
             // Same compare-and-swap loop as add, using Delegate.Remove; removing an absent handler
             // leaves the list unchanged.
