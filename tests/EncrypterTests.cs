@@ -1,10 +1,13 @@
 extern alias Encrypter;
 
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Encrypter::GDesktopFilesEncrypter.Helper;
 using Encrypter::GDesktopFilesEncrypter.ViewModel;
 using Xunit;
@@ -52,13 +55,32 @@ namespace Tests
         }
 
         [Fact]
-        public void FailedRunIsHandedToTheWindowAsAnError()
+        public void FailedRunRestartsGoogleDesktopAndIsHandedToTheWindowAsAnError()
         {
-            // The worker's DoWork touches no WPF type; what it throws reaches WorkerCompleted as e.Error.
-            EncryptionHelper.Path = Path.Combine(TestFolders.Make(), "gone");
-            MethodInfo doWork = typeof(MainWindowViewModel).GetMethod("DoWork", BindingFlags.NonPublic | BindingFlags.Static);
-            var error = Assert.Throws<TargetInvocationException>(() => doWork.Invoke(null, new object[] { null, new DoWorkEventArgs(null) }));
-            Assert.IsType<DirectoryNotFoundException>(error.InnerException);
+            // A copy of bash stands in for a running Google Desktop; started again without
+            // arguments, it runs BASH_ENV, which marks the restart.
+            string folder = TestFolders.Make();
+            string desktop = Path.Combine(folder, "GoogleDesktop");
+            string restarted = Path.Combine(folder, "restarted");
+            File.Copy("/bin/bash", desktop);
+            Process.Start("chmod", "+x " + desktop).WaitForExit();
+            Process.Start(desktop, "-c \"sleep 30; true\"").Dispose();
+            Thread.Sleep(300);
+            File.WriteAllText(Path.Combine(folder, "env.sh"), "touch '" + restarted + "'\nexit\n");
+            Environment.SetEnvironmentVariable("BASH_ENV", Path.Combine(folder, "env.sh"));
+            try
+            {
+                // The worker's DoWork touches no WPF type; what it throws reaches WorkerCompleted as e.Error.
+                EncryptionHelper.Path = Path.Combine(folder, "gone");
+                MethodInfo doWork = typeof(MainWindowViewModel).GetMethod("DoWork", BindingFlags.NonPublic | BindingFlags.Static);
+                var error = Assert.Throws<TargetInvocationException>(() => doWork.Invoke(null, new object[] { null, new DoWorkEventArgs(null) }));
+                Assert.IsType<DirectoryNotFoundException>(error.InnerException);
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(restarted), 5000));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BASH_ENV", null);
+            }
         }
     }
 }
