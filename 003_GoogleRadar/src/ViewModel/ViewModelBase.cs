@@ -9,7 +9,8 @@ namespace GoogleRadar.ViewModel
 {
     /// <summary>
     /// Initialization runs on a pool thread, so InitializationCompleted and anything raised from
-    /// Initialize arrive off the UI thread.
+    /// Initialize arrive off the UI thread; a handler added after initialization has ended is
+    /// called at once on the thread that adds it.
     /// </summary>
     [Serializable]
     public abstract class ViewModelBase : IViewModel, INotifyPropertyChanged
