@@ -21,15 +21,13 @@ namespace GDesktopFilesEncrypter
             startupTime = DateTime.Now;
             try
             {
-                var customNullSettings = GoogleClean.Properties.Settings.Default.Properties;
-                foreach (System.Configuration.SettingsProperty setting in customNullSettings)
+                foreach (System.Configuration.SettingsProperty setting in GoogleClean.Properties.Settings.Default.Properties)
                 {
                     if (setting.PropertyType != typeof(string)) continue;
-                    Type type = typeof(AbSettings.Properties.Settings);
-                    if (type.GetProperty(setting.Name) != null)
+                    var property = typeof(AbSettings.Properties.Settings).GetProperty(setting.Name);
+                    if (property != null)
                     {
-                        var bla = typeof(AbSettings.Properties.Settings).GetProperty(setting.Name);
-                        bla.SetValue(AbSettings.Properties.Settings.Default, setting.DefaultValue, null);
+                        property.SetValue(AbSettings.Properties.Settings.Default, setting.DefaultValue, null);
                     }
                     else
                     {
@@ -47,7 +45,7 @@ namespace GDesktopFilesEncrypter
 
         public static App Instance { get; private set; }
 
-        private new void Application_Startup(object sender, StartupEventArgs e)
+        private void Application_Startup(object sender, StartupEventArgs e)
         {
             Instance = this;
 

@@ -52,7 +52,7 @@ namespace GDesktopFilesEncrypter.ViewModel
 
         private static void InitWindowDragging()
         {
-            MainWindow.Handle.Header.MouseLeftButtonDown += (param0, param1) => MainWindow.Handle.DragMove();            
+            MainWindow.Handle.Header.MouseLeftButtonDown += (sender, e) => MainWindow.Handle.DragMove();            
         }
 
         private static void CloseApplication(object obj)

@@ -45,20 +45,20 @@ namespace GDesktopFilesEncrypter.ViewModel
                 // raises nothing.
                 if (this.Model != value)
                 {
-                    PropertyInfo[] newAccessors = this.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
-                    var oldValues = (from p in newAccessors select p.GetValue(this, null)).ToList().GetEnumerator();
+                    PropertyInfo[] properties = this.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance);
+                    var oldValues = (from p in properties select p.GetValue(this, null)).ToList().GetEnumerator();
 
                     this.model = value;
 
-                    foreach (var accessor in newAccessors)
+                    foreach (var property in properties)
                     {
                         oldValues.MoveNext();
                         object before = oldValues.Current;
-                        object after = accessor.GetValue(this, null);
+                        object after = property.GetValue(this, null);
 
                         if (before == null && after != null || before != null && after == null || before != null && before.Equals(after) == false)
                         {
-                            this.OnPropertyChanged(accessor.Name);
+                            this.OnPropertyChanged(property.Name);
                         }
                     }
                 }
