@@ -78,9 +78,9 @@ namespace GoogleClean.Controls
             OnPropertyChanged("Label");
         }
 
-        private void OnPropertyChanged(string value) {
+        private void OnPropertyChanged(string propertyName) {
             if (PropertyChanged != null) {
-                PropertyChanged(this, new PropertyChangedEventArgs(value));
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 
