@@ -137,10 +137,9 @@ namespace GoogleClean.Controls.Tab
             // The cast assumes the handler is attached only to WatermarkTextBox controls. Any
             // other sender throws InvalidCastException.
             var txtBox = (WatermarkTextBox) sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
             // This pushes the current text to the binding source so its validation runs on focus,
             // before any typing. When the box has no binding, this does nothing.
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (PrenameClicked && NameClicked)
             {
@@ -152,8 +151,7 @@ namespace GoogleClean.Controls.Tab
         {
             NameClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (PrenameClicked && EmailClicked)
             {
@@ -165,8 +163,7 @@ namespace GoogleClean.Controls.Tab
         {
             PrenameClicked = true;
             var txtBox = (WatermarkTextBox) sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (NameClicked && EmailClicked)
             {
@@ -183,8 +180,7 @@ namespace GoogleClean.Controls.Tab
             // Next3rd needs all four address boxes to have been focused at least once.
             StreetClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (StreetNoClicked && PlzClicked && CityClicked)
             {
@@ -196,8 +192,7 @@ namespace GoogleClean.Controls.Tab
         {
             StreetNoClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
             
             if (StreetClicked && PlzClicked && CityClicked)
             {
@@ -209,8 +204,7 @@ namespace GoogleClean.Controls.Tab
         {
             PlzClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (StreetNoClicked && StreetClicked && CityClicked)
             {
@@ -223,8 +217,7 @@ namespace GoogleClean.Controls.Tab
         {
             CityClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
             
             if (StreetNoClicked && PlzClicked && StreetClicked)
             {
@@ -241,8 +234,7 @@ namespace GoogleClean.Controls.Tab
             // Next4th needs the roof, stock and facade boxes to have been focused at least once.
             RoofClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (StockClicked && FacadeClicked)
             {
@@ -254,8 +246,7 @@ namespace GoogleClean.Controls.Tab
         {
             StockClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
             if (RoofClicked && FacadeClicked)
             {
                 Next4th.IsEnabled = true;
@@ -266,8 +257,7 @@ namespace GoogleClean.Controls.Tab
         {
             FacadeClicked = true;
             var txtBox = (WatermarkTextBox)sender;
-            var bindingExpression = txtBox.GetBindingExpression(TextBox.TextProperty);
-            bindingExpression?.UpdateSource();
+            txtBox.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
 
             if (RoofClicked && StockClicked)
             {
