@@ -233,7 +233,7 @@ namespace GoogleClean
                     AbBugReporter.C.N.Visibility = Visibility.Collapsed;
                     AbBugReporter.C.N.Dispose();
                 }
-                ThreadPool.QueueUserWorkItem(param0 =>
+                ThreadPool.QueueUserWorkItem(state =>
                 {
                     Thread.Sleep(500);
                     Process.GetCurrentProcess().Kill();

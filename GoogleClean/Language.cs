@@ -63,7 +63,7 @@ namespace GoogleClean
                     // the constructor stays bound to the object that registered it. An object
                     // created through this getter therefore carries both registrations. On each
                     // language change it is filled and notified once per handler.
-                    AbSettings.G.CurrentLanguageChanged += (param0, param1) =>
+                    AbSettings.G.CurrentLanguageChanged += (sender, e) =>
                     {
                         LanguageFactory.FillInstance(typeof(Language), _instance, "");
                         _instance.allPropertyChanged();

@@ -98,7 +98,7 @@ namespace GoogleClean.View
         {
             // Only the header strip starts a drag, so clicks in the content area still reach the
             // buttons.
-            Header.MouseLeftButtonDown += (param0, param1) => DragMove();
+            Header.MouseLeftButtonDown += (sender, e) => DragMove();
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace GoogleClean.View
                 throw new Exception("Year must be defined");
             }
             TabSearch.Content = new TabGoogleSearch();
-            Header.MouseLeftButtonDown += (param0, param1) => DragMove();
+            Header.MouseLeftButtonDown += (sender, e) => DragMove();
         }
 
         /// <summary>Dims the window while a dialog it owns is open; the dialogs call it on load and close.</summary>

@@ -31,7 +31,7 @@ namespace GoogleClean.View.ProcessWatcher
 
         public void InitMoveWindow()
         {
-            Header.MouseLeftButtonDown += (param0, param1) => DragMove();
+            Header.MouseLeftButtonDown += (sender, e) => DragMove();
         }
 
     }
