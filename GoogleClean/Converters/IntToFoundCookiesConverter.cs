@@ -20,7 +20,7 @@ namespace GoogleClean.Converters
     {
       // Unboxing cast: a null or non-int value throws InvalidCastException or
       // NullReferenceException instead of falling back.
-      int i = (int)value;
+      int count = (int)value;
       var doc = new FlowDocument();
       var rich = new RichTextBox
       {
@@ -37,25 +37,25 @@ namespace GoogleClean.Converters
       rich.SetResourceReference(Control.ForegroundProperty, "GC_Black");
       var para = new Paragraph();
       // The parameter names the tab's texts: "Google" (GoogleCookiesFound0...) or "YouTube".
-      if (i < 0)
+      if (count < 0)
       {
         // Negative counts get their own message and show no number.
         para.AddTranslation("CookiesFoundMinus1", C.L);
       }
-      else if (i == 0)
+      else if (count == 0)
       {
         para.AddTranslation(parameter + "CookiesFound0", C.L);
       }
-      else if (i == 1)
+      else if (count == 1)
       {
         para.AddTranslation(parameter + "CookiesFound21", C.L);
         para.AddString(" ");
         // Invariant culture keeps the digits the same whatever the UI language; only the
         // surrounding words are localized.
-        var iRun = new Run(i.ToString(CultureInfo.InvariantCulture));
-        iRun.SetResourceReference(TextElement.ForegroundProperty, "GC_Red");
-        iRun.TextDecorations.Add(TextDecorations.Underline);
-        para.Inlines.Add(iRun);
+        var countRun = new Run(count.ToString(CultureInfo.InvariantCulture));
+        countRun.SetResourceReference(TextElement.ForegroundProperty, "GC_Red");
+        countRun.TextDecorations.Add(TextDecorations.Underline);
+        para.Inlines.Add(countRun);
         para.AddString(" ");
         para.AddTranslation(parameter + "CookiesFound22", C.L);
       }
@@ -63,10 +63,10 @@ namespace GoogleClean.Converters
       {
         para.AddTranslation(parameter + "CookiesFound11", C.L);
         para.AddString(" ");
-        var iRun = new Run(i.ToString(CultureInfo.InvariantCulture));
-        iRun.SetResourceReference(TextElement.ForegroundProperty, "GC_Red");
-        iRun.TextDecorations.Add(TextDecorations.Underline);
-        para.Inlines.Add(iRun);
+        var countRun = new Run(count.ToString(CultureInfo.InvariantCulture));
+        countRun.SetResourceReference(TextElement.ForegroundProperty, "GC_Red");
+        countRun.TextDecorations.Add(TextDecorations.Underline);
+        para.Inlines.Add(countRun);
         para.AddString(" ");
         para.AddTranslation(parameter + "CookiesFound12", C.L);
       }
