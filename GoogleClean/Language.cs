@@ -205,7 +205,7 @@ namespace GoogleClean
                     {
                         LanguageManager.InitializeLanguageManager(new SettingsKeeper(AbSettingsKeeper.Managers.ManagerType.AbSettingsKeeper, AbSettings.G.S.AppName, true));
 
-                        List<string> temp = LanguageManager.Instance.GetSupportedLanguages();
+                        LanguageManager.Instance.GetSupportedLanguages();
                     }
 
                     // The value is read back through reflection, so the check below sees the value
@@ -2024,9 +2024,8 @@ namespace GoogleClean
                 // Example: German gives "ManualName_de". Any language without such a settings
                 // property, or without a selected language, ends in the catch below and reports no
                 // manual.
-                string s_getter = "ManualName_" + GetLanguageShortLettersLowercase();
-                string test = (String)typeof(GoogleClean.Properties.Settings).GetProperty(s_getter).GetValue(C.S, null);
-                return test;
+                string settingName = "ManualName_" + GetLanguageShortLettersLowercase();
+                return (String)typeof(GoogleClean.Properties.Settings).GetProperty(settingName).GetValue(C.S, null);
             }
             catch (Exception)
             {

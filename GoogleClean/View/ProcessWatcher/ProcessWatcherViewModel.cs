@@ -125,8 +125,7 @@ namespace GoogleClean.View.ProcessWatcher
             var closedAllOk = BrowserCloser.CloseRunningBrowsers(KillBrowserProcesses);
             if (closedAllOk)
             {
-                var point = new Point(10, 10);
-                ProcessWatcherWindow.Instance.TranslatePoint(point, ProcessWatcherWindow.Instance);
+                ProcessWatcherWindow.Instance.TranslatePoint(new Point(10, 10), ProcessWatcherWindow.Instance);
             }
 
             //start it again
@@ -147,8 +146,7 @@ namespace GoogleClean.View.ProcessWatcher
         private void IgnoreRunningBrowser(object obj)
         {
             var warningDialog = new WarningDialog();
-            var result = warningDialog.ShowDialog();
-            if (!(result == true))
+            if (!(warningDialog.ShowDialog() == true))
             {
                 return;
             }
