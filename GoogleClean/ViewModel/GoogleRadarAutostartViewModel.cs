@@ -20,11 +20,11 @@ namespace GoogleClean.ViewModel
 
             ActivateAutostartButton = new RelayCommand(Proceed);
 
-            AbSettingsKeeper.SettingEntry mDontAskAgain = AbSettings.G.Sk.GetEntry("GoogleRadar.StartedMessage.DontShow");
+            AbSettingsKeeper.SettingEntry dontAskAgainEntry = AbSettings.G.Sk.GetEntry("GoogleRadar.StartedMessage.DontShow");
 
             // A missing entry or a missing value counts as false. Only the exact string "true"
             // sets the flag.
-            bool dontAskAgain = mDontAskAgain != null && mDontAskAgain.Value != null && mDontAskAgain.Value.Equals("true");
+            bool dontAskAgain = dontAskAgainEntry != null && dontAskAgainEntry.Value != null && dontAskAgainEntry.Value.Equals("true");
 
             SetDontAskAgainStatus = dontAskAgain;
         }

@@ -53,11 +53,11 @@ namespace GoogleClean.ViewModel
         {
             get
             {
-                foreach (LanguageViewModel tmp in mLanguages)
+                foreach (LanguageViewModel language in mLanguages)
                 {
-                    if (tmp.LanguageInfo.LanguageId == G.Language.LanguageId)
+                    if (language.LanguageInfo.LanguageId == G.Language.LanguageId)
                     {
-                        return tmp;
+                        return language;
                     }
                 }
                 return null;
@@ -124,7 +124,7 @@ namespace GoogleClean.ViewModel
             StartLanguageEditorButton = new RelayCommand(StartLanguageEditor);
             CheckForUpdatesButton = new RelayCommand(CheckForUpdates);
             OpenLogFilesFolderButton = new RelayCommand(OpenLogFilesFolder);
-            ResetPreferencesButton = new RelayCommand(ResetPrefences);
+            ResetPreferencesButton = new RelayCommand(ResetPreferences);
             SettingsWizardButton = new RelayCommand(SettingsWizard);
             ToggleGCPSButton = new RelayCommand(ToggleGCPS);
         }
@@ -170,7 +170,7 @@ namespace GoogleClean.ViewModel
                 Process.Start(logPath, "");
         }
 
-        private static void ResetPrefences(object obj)
+        private static void ResetPreferences(object obj)
         {
             SuggestionManager.ApplyDefaultSettings();
         }

@@ -40,8 +40,8 @@ namespace GoogleClean.ViewModel
             var result = false;
 
             var dialog = new GoogleAnalyticsDialog();
-            var showDialog = dialog.ShowDialog();
-            var proceed = (showDialog.HasValue && showDialog.Value);
+            var dialogResult = dialog.ShowDialog();
+            var proceed = (dialogResult.HasValue && dialogResult.Value);
             // Cancelling or closing the dialog leaves the setting untouched.
             if (!proceed) return;
 

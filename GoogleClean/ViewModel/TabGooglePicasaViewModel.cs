@@ -80,10 +80,10 @@ namespace GoogleClean.ViewModel
         {
             if (propertyChangedEventArgs.PropertyName.Equals("IsCleaningNow"))
             {
-                var setting = (GoogleCleaning)sender;
-                var isChanging = setting.IsCleaningNow;
+                var cleaning = (GoogleCleaning)sender;
+                var isCleaning = cleaning.IsCleaningNow;
                 // The overlay follows the flag, shown while true and hidden when it turns false.
-                TabGooglePicasa.Instance.ShowProgressOverlay(isChanging, "RefreshData");
+                TabGooglePicasa.Instance.ShowProgressOverlay(isCleaning, "RefreshData");
             }
             else if (propertyChangedEventArgs.PropertyName.Equals("IsChangingSettingNow"))
             {

@@ -203,16 +203,16 @@ namespace GoogleClean.ViewModel
         }
 
         /// <summary>
-        /// The local names are inverted: each flag is true when the field has a validation error,
-        /// and the page may open only when none do.
+        /// Each flag is true when the field has a validation error, and the page may open only when
+        /// none do.
         /// </summary>
         private static Boolean CanShow2nd(object obj)
         {
-            Boolean isPrenameCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_prename);
-            Boolean isNameCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_name);
-            Boolean isEmailCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_email);
+            Boolean prenameHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_prename);
+            Boolean nameHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_name);
+            Boolean emailHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_email);
 
-            return !(isPrenameCorrect || isNameCorrect || isEmailCorrect);
+            return !(prenameHasError || nameHasError || emailHasError);
         }
 
         private static void Show3rd(object obj)
@@ -225,12 +225,12 @@ namespace GoogleClean.ViewModel
             // Also needs a map location to be picked, since it goes into the [[LINK]] placeholder.
             var isLinkToMapSet = TabGoogleStreetview.Instance.WebBrowserOverlay != null && TabGoogleStreetview.Instance.WebBrowserOverlay.LinkToMapLocation != null;
 
-            Boolean isStreetCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_street);
-            Boolean isStreetNoCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_streetno);
-            Boolean isPlzCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_plz);
-            Boolean isCityCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_city);
+            Boolean streetHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_street);
+            Boolean streetNoHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_streetno);
+            Boolean plzHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_plz);
+            Boolean cityHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_city);
 
-            return !(isStreetCorrect || isStreetNoCorrect || isPlzCorrect || isCityCorrect) && isLinkToMapSet;
+            return !(streetHasError || streetNoHasError || plzHasError || cityHasError) && isLinkToMapSet;
         }
 
         private void Show4th(object obj)
@@ -243,11 +243,11 @@ namespace GoogleClean.ViewModel
 
         private static Boolean CanShow4th(object obj)
         {
-            Boolean isStocksCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_stocks);
-            Boolean isRoofCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_roof);
-            Boolean isFacadeCorrect = Validation.GetHasError(TabGoogleStreetview.Instance.tb_facade);
+            Boolean stocksHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_stocks);
+            Boolean roofHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_roof);
+            Boolean facadeHasError = Validation.GetHasError(TabGoogleStreetview.Instance.tb_facade);
 
-            return !(isStocksCorrect || isRoofCorrect || isFacadeCorrect);
+            return !(stocksHasError || roofHasError || facadeHasError);
         }
 
         private void SaveForm(object obj)

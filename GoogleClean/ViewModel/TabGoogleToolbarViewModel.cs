@@ -74,9 +74,9 @@ namespace GoogleClean.ViewModel
         {
             if (propertyChangedEventArgs.PropertyName.Equals("IsCleaningNow"))
             {
-                var setting = (GoogleCleaning)sender;
-                var isChanging = setting.IsCleaningNow;
-                TabGoogleToolbar.Instance.ShowProgressOverlay(isChanging, "RefreshData");
+                var cleaning = (GoogleCleaning)sender;
+                var isCleaning = cleaning.IsCleaningNow;
+                TabGoogleToolbar.Instance.ShowProgressOverlay(isCleaning, "RefreshData");
             }
             else if (propertyChangedEventArgs.PropertyName.Equals("IsChangingSettingNow"))
             {

@@ -152,12 +152,12 @@ namespace GoogleClean.ViewModel
         private static void ShowLongDescriptionPopup(Object obj)
         {
             // The command parameter must be a BrowserSetting; any other item throws on the cast.
-            var bs = (BrowserSetting)obj;
+            var browserSetting = (BrowserSetting)obj;
 
-            var sd = new SettingDescriptionDialog();
-            sd.ChangeTitle(G.Language.GetEntry(bs.SettingBase.Title));
-            sd.ChangeMessage(G.Language.GetEntry(bs.SettingBase.LongDescription));
-            sd.ShowDialog();
+            var dialog = new SettingDescriptionDialog();
+            dialog.ChangeTitle(G.Language.GetEntry(browserSetting.SettingBase.Title));
+            dialog.ChangeMessage(G.Language.GetEntry(browserSetting.SettingBase.LongDescription));
+            dialog.ShowDialog();
         }
 
         #endregion

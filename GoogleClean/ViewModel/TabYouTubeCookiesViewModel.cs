@@ -269,13 +269,13 @@ namespace GoogleClean.ViewModel
     /// </summary>
     private void RefreshCookiesCount(object sender, NotifyCollectionChangedEventArgs args)
     {
-      List<BrowserType> closedBrowser = new List<BrowserType>();
+      List<BrowserType> closedBrowsers = new List<BrowserType>();
       List<BrowserType> runningBrowsers = new List<BrowserType>();
       if (args.Action == NotifyCollectionChangedAction.Add)
       {
         foreach (AntiBrowserSpyLibrary.Entities.BrowserEntity item in args.NewItems)
         {
-          closedBrowser.Add(item.BrowserType);
+          closedBrowsers.Add(item.BrowserType);
         }
         System.Threading.ThreadPool.QueueUserWorkItem(param =>
         {
@@ -283,51 +283,51 @@ namespace GoogleClean.ViewModel
           int allCookieCount = 0;
           // Every entry must be one of the six browser types below. Anything else, AdobeFlash
           // included, throws "#2" on the pool thread.
-          foreach (var b in AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection)
+          foreach (var browserType in AntiBrowserSpyLibrary.Manager.EntityManager.Instance.NotActiveBrowserTypeCollection)
           {
-            switch (b)
+            switch (browserType)
             {
               case BrowserType.MicrosoftEdge:
                 // Only browsers that just closed are queried again. Browsers that were already
                 // closed add their cached count without touching their cookie stores.
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  EdgeCookiesCount = CountCookies(b);
+                  EdgeCookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, EdgeCookiesCount);
                 break;
               case BrowserType.Firefox:
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  FirefoxCookiesCount = CountCookies(b);
+                  FirefoxCookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, FirefoxCookiesCount);
                 break;
               case BrowserType.GoogleChrome:
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  ChromeCookiesCount = CountCookies(b);
+                  ChromeCookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, ChromeCookiesCount);
                 break;
               case BrowserType.MicrosoftInternetExplorer:
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  IECookiesCount = CountCookies(b);
+                  IECookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, IECookiesCount);
                 break;
               case BrowserType.AppleSafari:
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  SafariCookiesCount = CountCookies(b);
+                  SafariCookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, SafariCookiesCount);
                 break;
               case BrowserType.OperaChromium:
-                if (closedBrowser.Contains(b))
+                if (closedBrowsers.Contains(browserType))
                 {
-                  OperaCookiesCount = CountCookies(b);
+                  OperaCookiesCount = CountCookies(browserType);
                 }
                 allCookieCount += Math.Max(0, OperaCookiesCount);
                 break;
@@ -353,9 +353,9 @@ namespace GoogleClean.ViewModel
         }
         // Every entry must be one of the six browser types. Any other type throws "#3" on the
         // thread that raised the collection change.
-        foreach (var b in runningBrowsers)
+        foreach (var browserType in runningBrowsers)
         {
-          switch (b)
+          switch (browserType)
           {
             case BrowserType.Firefox:
               FirefoxCookiesCount = -1;
