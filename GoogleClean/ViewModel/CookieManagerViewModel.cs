@@ -91,17 +91,13 @@ namespace GoogleClean.ViewModel
             CookieList = new ObservableCollection<CookieListItem>();
             ProtectedCookieList = new ObservableCollection<CookieListItem>();
 
-            ObservableCollection<CookieListItem> cookieList = CookieManager.RefreshAndGetCookieLists(BrowserType);
-
-            foreach (CookieListItem cookieItem in cookieList)
+            foreach (CookieListItem cookieItem in CookieManager.RefreshAndGetCookieLists(BrowserType))
                 if (string.IsNullOrWhiteSpace(mCookieSearchString) || cookieItem.Source.ToLower().Contains(mCookieSearchString))
                     CookieList.Add(cookieItem);
 
-            ObservableCollection<CookieListItem> protectedCookieList = CookieManager.GetProtectedCookieList(BrowserType);
-
             foreach (
                 CookieListItem protectedCookieItem in
-                    protectedCookieList)
+                    CookieManager.GetProtectedCookieList(BrowserType))
                 if (string.IsNullOrWhiteSpace(mCookieSearchString) || protectedCookieItem.Source.ToLower().Contains(mCookieSearchString))
                     ProtectedCookieList.Add(protectedCookieItem);
         }

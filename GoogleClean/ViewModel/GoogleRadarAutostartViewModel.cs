@@ -24,9 +24,7 @@ namespace GoogleClean.ViewModel
 
             // A missing entry or a missing value counts as false. Only the exact string "true"
             // sets the flag.
-            bool dontAskAgain = dontAskAgainEntry != null && dontAskAgainEntry.Value != null && dontAskAgainEntry.Value.Equals("true");
-
-            SetDontAskAgainStatus = dontAskAgain;
+            SetDontAskAgainStatus = dontAskAgainEntry != null && dontAskAgainEntry.Value != null && dontAskAgainEntry.Value.Equals("true");
         }
 
         private static void Proceed(object obj)

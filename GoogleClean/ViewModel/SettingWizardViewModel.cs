@@ -63,9 +63,7 @@ namespace GoogleClean.ViewModel
         /// </summary>
         private static void Proceed(object obj)
         {
-            int index = Convert.ToInt32(obj);
-
-            switch (index)
+            switch (Convert.ToInt32(obj))
             {
                 case 0:
                     SettingWizardDialog.Instance.MainTabControl.SelectedItem = SettingWizardDialog.Instance.Inital;

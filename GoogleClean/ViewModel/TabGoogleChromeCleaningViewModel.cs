@@ -114,9 +114,7 @@ namespace GoogleClean.ViewModel
 
                     if (!CleaningManager.IsCleaningRecommended(cleaning.CleaningType)) continue;
 
-                    var cleanResult = CleaningManager.CleanOption(cleaning.Browser.BrowserType, cleaning.CleaningType, true);
-
-                    cleaning.CleanNeeded = cleanResult;
+                    cleaning.CleanNeeded = CleaningManager.CleanOption(cleaning.Browser.BrowserType, cleaning.CleaningType, true);
                 }
 
                 TabGoogleChromeCleaning.Instance.ShowProgressOverlay(false, "Progress_Title_LoadData");

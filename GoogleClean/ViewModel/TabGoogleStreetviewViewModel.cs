@@ -257,9 +257,7 @@ namespace GoogleClean.ViewModel
             // does nothing.
             if (saveFileDialog.ShowDialog().Value)
             {
-                String documentPath = saveFileDialog.FileName;
-                
-                SaveApplicationAsPdf(documentPath);
+                SaveApplicationAsPdf(saveFileDialog.FileName);
             }
         }
 
@@ -290,8 +288,7 @@ namespace GoogleClean.ViewModel
             {
                 using (WebClient wc = new WebClient())
                 {
-                    String data = wc.DownloadString(TemplateAddress);
-                    return data;
+                    return wc.DownloadString(TemplateAddress);
                 }
             }
             catch(Exception e)
@@ -308,8 +305,7 @@ namespace GoogleClean.ViewModel
             {
                 using (WebClient wc = new WebClient())
                 {
-                    String data = wc.DownloadString(PlaintextTemplateAddress);
-                    return data;
+                    return wc.DownloadString(PlaintextTemplateAddress);
                 }
             }
             catch(Exception e)
@@ -320,18 +316,16 @@ namespace GoogleClean.ViewModel
             }
         }
 
-        private void SaveApplicationAsPdf(String fileName)
+        private void SaveApplicationAsPdf(String documentPath)
         {
             var pdfCreator = new PdfCreator();
-            var documentPath = fileName;
 
             if (String.IsNullOrEmpty(documentPath))
                 return;
 
             try
             {
-                FileInfo fileInfo = new FileInfo(documentPath);
-                pdfCreator.ConvertHtmlToPdf(mPdfText, fileInfo);
+                pdfCreator.ConvertHtmlToPdf(mPdfText, new FileInfo(documentPath));
 
                 // The confirmation dialog appears only when the file really exists after
                 // conversion.

@@ -552,8 +552,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerChrome(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.GoogleChrome, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.GoogleChrome, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
@@ -569,8 +568,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerEdge(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftEdge, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.MicrosoftEdge, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
@@ -582,8 +580,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerIE(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.MicrosoftInternetExplorer, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.MicrosoftInternetExplorer, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
@@ -595,8 +592,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerFirefox(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.Firefox, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.Firefox, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
@@ -608,8 +604,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerOpera(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.OperaChromium, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.OperaChromium, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
@@ -624,8 +619,7 @@ namespace GoogleClean.ViewModel
     private void StartCookieManagerSafari(object obj)
     {
       ShowProgressOverlay(true, "Progress_Title_LoadData");
-      Controls.CookieManagerDialog c = new Controls.CookieManagerDialog(BrowserType.AppleSafari, BrowserCleaningType.Cookies);
-      c.ShowDialog();
+      new Controls.CookieManagerDialog(BrowserType.AppleSafari, BrowserCleaningType.Cookies).ShowDialog();
       ShowProgressOverlay(false, "Progress_Title_LoadData");
     }
 
