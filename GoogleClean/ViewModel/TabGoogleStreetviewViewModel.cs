@@ -30,7 +30,7 @@ namespace GoogleClean.ViewModel
     {
         #region consts
 
-        // Settings: the maker's server can't be reached; they point at the stand-in server.
+        // Where the two templates are downloaded from, as the settings give it.
         private static readonly String TemplateAddress = C.S.StreetviewTemplateUrl;
         private static readonly String PlaintextTemplateAddress = C.S.StreetviewPlainTemplateUrl;
 
