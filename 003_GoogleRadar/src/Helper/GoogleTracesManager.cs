@@ -37,11 +37,11 @@ namespace GoogleRadar.Helper
         private static bool mCheckingForTraces = false;
         private static bool mCheckPerformedOnceOrMore = false;
         private static bool mDeletingInProgress = false;
-        private DateTime mCheckStartTime;
+        private DateTime mCleanStartTime;
 
         private readonly object mSyncLock = new object();
-        private readonly object mSyncLock2 = new object();
-        private readonly object mSyncLock3 = new object();
+        private readonly object mCleanLock = new object();
+        private readonly object mCheckingLock = new object();
         #endregion
 
 
@@ -185,7 +185,7 @@ namespace GoogleRadar.Helper
         {
             if (!mDeletingInProgress)
                 return;
-            var diff = DateTime.Now - mCheckStartTime;
+            var diff = DateTime.Now - mCleanStartTime;
             // While a clean is running, the finished event is held back as long as traces remain
             // and no more than 60 seconds have passed since CleanData started; after that it fires
             // even if traces are left.
@@ -208,7 +208,7 @@ namespace GoogleRadar.Helper
             // The flag is static but the lock object belongs to the instance, so the lock only
             // serialises callers sharing this instance. A call made while a check is running
             // returns at once without raising any event.
-            lock (mSyncLock3)
+            lock (mCheckingLock)
             {
                 if(mCheckingForTraces)
                     return;
@@ -233,7 +233,7 @@ namespace GoogleRadar.Helper
 
             // This is reached only when nothing above throws; otherwise the flag stays set and
             // later calls return early.
-            lock(mSyncLock3)
+            lock(mCheckingLock)
                 mCheckingForTraces = false;
         }
         /// <summary>
@@ -272,10 +272,9 @@ namespace GoogleRadar.Helper
         private static void CheckGoogleFeature(BrowserType browserType, BrowserCleaningType cleaningType)
         {
             G.log("Starting check action " + cleaningType);
-            // The browser check only goes on when IsBrowserActive returns false. The local name
-            // says "installed", but the only condition tested is that the browser is not active.
-            var installed = !InstallManager.IsBrowserActive(browserType);
-            if (!installed)
+            // The browser check only goes on when IsBrowserActive returns false.
+            var notActive = !InstallManager.IsBrowserActive(browserType);
+            if (!notActive)
                 return;
             G.log("Is installed and not active: " + browserType);
             var result = CleaningManager.CheckCleaningOption(browserType, cleaningType);
@@ -300,12 +299,12 @@ namespace GoogleRadar.Helper
         /// </summary>
         public void CleanData()
         {
-            lock (mSyncLock2)
+            lock (mCleanLock)
             {
                 // Setting this first makes the checks that follow treat their results as progress
                 // on this clean rather than as a new finding.
                 mDeletingInProgress = true;
-                mCheckStartTime = DateTime.Now;
+                mCleanStartTime = DateTime.Now;
                 // Successes are collected and removed only after both loops finish, because
                 // removing from a list while iterating over it with foreach throws
                 // InvalidOperationException.
