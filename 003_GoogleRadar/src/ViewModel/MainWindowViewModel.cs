@@ -351,12 +351,12 @@ namespace GoogleRadar.ViewModel {
             mDialogVisible = true;
             try {
                 bool clean = false;
-                bool fog = !GoogleRadarSettings.ShowTracesFound;
+                bool dontAskAgain = !GoogleRadarSettings.ShowTracesFound;
                 // The stored choice is "0" for clean and "1" for do not clean; it is replayed
                 // silently when notices are off.
                 var last_choice = AbSettings.G.Sk.GetEntry("GoogleRadar.DontAskAgain.LastChoicece");
                 TracesWindow window = new TracesWindow();
-                if (fog && last_choice != null && !forceDialog) {
+                if (dontAskAgain && last_choice != null && !forceDialog) {
                     try {
                         clean = int.Parse(last_choice.Value) == 0;
                     }
@@ -368,7 +368,7 @@ namespace GoogleRadar.ViewModel {
                 }
                 else {
                     if (forceDialog) {
-                        window.SetDontAskAgainStatus(fog);
+                        window.SetDontAskAgainStatus(dontAskAgain);
                     }
 
                     bool? dialogResult = window.ShowDialog();
@@ -401,8 +401,7 @@ namespace GoogleRadar.ViewModel {
         private void CleanFinished(bool cleanNeeded) {
             // The icon is reset even when the finished notice is turned off.
             SetIconToOk();
-            bool sf = GoogleRadarSettings.ShowTracesDeleted;
-            if (!sf)
+            if (!GoogleRadarSettings.ShowTracesDeleted)
                 return;
 
             if (mFinishedDialogShown)
