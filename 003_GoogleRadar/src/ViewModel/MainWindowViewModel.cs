@@ -45,7 +45,7 @@ namespace GoogleRadar.ViewModel {
         private bool mFinishedDialogShown;
         private ConfigWindow mConfigWindow;
 
-        private System.Windows.Forms.Timer mHideGoogleRadarTimer;
+        private System.Windows.Forms.Timer mTimerProcessObserver;
         private System.Windows.Forms.Timer mTimerToTray;
         private System.Windows.Forms.Timer mTimerOptimizeRam;
         private System.Windows.Forms.Timer mTimerCheckForTraces;
@@ -142,10 +142,10 @@ namespace GoogleRadar.ViewModel {
         /// directly.
         /// </summary>
         private void InitTimer() {
-            mHideGoogleRadarTimer = new System.Windows.Forms.Timer {
+            mTimerProcessObserver = new System.Windows.Forms.Timer {
                 Interval = 1000
             };
-            mHideGoogleRadarTimer.Tick += ShowOrHideGoogleRadar;
+            mTimerProcessObserver.Tick += SetProcessObserverActive;
 
             mTimerOptimizeRam = new System.Windows.Forms.Timer {
                 Interval = 60000
@@ -183,7 +183,7 @@ namespace GoogleRadar.ViewModel {
 
             SetIconToOk();
 
-            mHideGoogleRadarTimer.Start();
+            mTimerProcessObserver.Start();
             mTimerCloseGoogleRadar.Start();
             mTimerToTray.Start();
             mTimerCheckForTraces.Start();
@@ -316,7 +316,7 @@ namespace GoogleRadar.ViewModel {
             CloseGoogleRadar();
         }
 
-        private static void ShowOrHideGoogleRadar(object sender, EventArgs e) {
+        private static void SetProcessObserverActive(object sender, EventArgs e) {
             // The process observer is switched off while the cleaner is running, so its closing
             // processes do not trigger checks.
             mProcessObserver.Active = !ProcessesObserver.IsGoogleCleanActive();
