@@ -144,52 +144,52 @@ namespace GoogleRadar.ViewModel
         {
             // An unrecognised type leaves the name empty and changes no state, but still logs the
             // message.
-            string browserState = ""; ;
+            string browserName = ""; ;
             switch (browserType)
             {
-                case BrowserType.IE: IEActive = BrowserState.Running; browserState = IEString; break;
-                case BrowserType.FireFox: FirefoxActive = BrowserState.Running; browserState = FirefoxString; break;
-                case BrowserType.Chrome: ChromeActive = BrowserState.Running; browserState = ChromeString; break;
+                case BrowserType.IE: IEActive = BrowserState.Running; browserName = IEString; break;
+                case BrowserType.FireFox: FirefoxActive = BrowserState.Running; browserName = FirefoxString; break;
+                case BrowserType.Chrome: ChromeActive = BrowserState.Running; browserName = ChromeString; break;
             }
 
             // Logging failures are swallowed so an observer callback never throws back into the
             // observer.
             try
             {
-                AddActionItemToList(browserState + " " + C.L.BrowserIsActive, browserType);
+                AddActionItemToList(browserName + " " + C.L.BrowserIsActive, browserType);
             }
             catch { }
         }
 
         private void BrowserClosedDetected(BrowserType browserType)
         {
-            string browserState = "";
+            string browserName = "";
             switch (browserType)
             {
-                case BrowserType.IE: IEActive = BrowserState.Closed; browserState = IEString; break;
-                case BrowserType.FireFox: FirefoxActive = BrowserState.Closed; browserState = FirefoxString; break;
-                case BrowserType.Chrome: ChromeActive = BrowserState.Closed; browserState = ChromeString; break;
+                case BrowserType.IE: IEActive = BrowserState.Closed; browserName = IEString; break;
+                case BrowserType.FireFox: FirefoxActive = BrowserState.Closed; browserName = FirefoxString; break;
+                case BrowserType.Chrome: ChromeActive = BrowserState.Closed; browserName = ChromeString; break;
             }
             try
             {
-                AddActionItemToList(browserState + " " + C.L.BrowserWasClosed, browserType);
+                AddActionItemToList(browserName + " " + C.L.BrowserWasClosed, browserType);
             }
             catch { }
 
         }
         private void BrowserAnonymized(BrowserType browserType)
         {
-            string browserState = "";
+            string browserName = "";
             switch (browserType)
             {
-                case BrowserType.IE: browserState = IEString; break;
-                case BrowserType.FireFox: browserState = FirefoxString; break;
-                case BrowserType.Chrome: browserState = ChromeString; break;
+                case BrowserType.IE: browserName = IEString; break;
+                case BrowserType.FireFox: browserName = FirefoxString; break;
+                case BrowserType.Chrome: browserName = ChromeString; break;
             }
 
             try
             {
-                AddActionItemToList(browserState + " " + C.L.BrowserIsAnonymized, browserType);
+                AddActionItemToList(browserName + " " + C.L.BrowserIsAnonymized, browserType);
             }
             catch { }
 

@@ -49,8 +49,7 @@ namespace GoogleRadar.ViewModel {
 
                 // The stored setting takes the result of the registry change, so it stays false
                 // when enabling autostart fails.
-                bool status = SetAutoStart(value);
-                GoogleRadarSettings.StartAtLogon = status;
+                GoogleRadarSettings.StartAtLogon = SetAutoStart(value);
                 OnPropertyChanged("StartAtLogon");
             }
         }
@@ -59,10 +58,10 @@ namespace GoogleRadar.ViewModel {
             if (HelpProvider.IsDesign)
                 return;
 
-            Timer mRefreshSettingsTimer = new Timer();
-            mRefreshSettingsTimer.Interval = 1000;
-            mRefreshSettingsTimer.Tick += mRefreshSettingsTimer_Tick;
-            mRefreshSettingsTimer.Start();
+            Timer refreshSettingsTimer = new Timer();
+            refreshSettingsTimer.Interval = 1000;
+            refreshSettingsTimer.Tick += refreshSettingsTimer_Tick;
+            refreshSettingsTimer.Start();
         }
 
         #region other functions
@@ -72,7 +71,7 @@ namespace GoogleRadar.ViewModel {
         /// changes made elsewhere; while it is shown, they are left alone so edits are not
         /// overwritten.
         /// </summary>
-        private static void mRefreshSettingsTimer_Tick(object sender, EventArgs e) {
+        private static void refreshSettingsTimer_Tick(object sender, EventArgs e) {
             if (GoogleRadar.View.ConfigWindow.Instance.Visibility != Visibility.Visible)
                 GoogleRadarSettings.LoadSettings();
         }
@@ -82,18 +81,18 @@ namespace GoogleRadar.ViewModel {
         /// opposite when writing the startup entry threw.
         /// </summary>
         private static bool SetAutoStart(bool status) {
-            bool throwException = false;
+            bool exceptionThrown = false;
             try {
                 AutostartHelper.SetStartupXP("GoogleRadar", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GoogleRadar.exe"), status, "", Microsoft.Win32.RegistryHive.CurrentUser);
             } catch (Win32Exception ex) {
-                throwException = true;
+                exceptionThrown = true;
                 G.log(ex);
             } catch (Exception ex) {
-                throwException = true;
+                exceptionThrown = true;
                 G.log(ex);
             }
 
-            if (!throwException)
+            if (!exceptionThrown)
                 return status;
 
             return !status;
