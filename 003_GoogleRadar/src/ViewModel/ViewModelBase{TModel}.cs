@@ -91,7 +91,7 @@ namespace GoogleRadar.ViewModel {
         public bool Equals(IViewModel<TModel> other) {
             if (other != null)
                 if (Model == null)
-                    return ((Model as TModel) == (other.Model as TModel));
+                    return (Model == other.Model);
                 else
                     return (Model.Equals(other.Model));
             else
