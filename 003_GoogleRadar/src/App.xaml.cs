@@ -196,7 +196,7 @@ namespace GoogleRadar {
                     C.N.Visibility = Visibility.Collapsed;
                     C.N.Dispose();
                 }
-                ThreadPool.QueueUserWorkItem((param0) => {
+                ThreadPool.QueueUserWorkItem((state) => {
                     Thread.Sleep(500);
                     Process.GetCurrentProcess().Kill();
                 });

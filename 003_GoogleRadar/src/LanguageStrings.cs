@@ -66,7 +66,7 @@ namespace GoogleRadar
             mInstance = this;
             // Each constructed object stays subscribed to G.CurrentLanguageChanged. It is refilled
             // and raises PropertyChanged on every language change.
-            G.CurrentLanguageChanged += new EventHandler((param0, param1) =>
+            G.CurrentLanguageChanged += new EventHandler((sender, e) =>
             {
                 LanguageFactory.FillInstance(typeof(LanguageStrings), this, Prefix);
                 NotifyAllPropertyChanged();

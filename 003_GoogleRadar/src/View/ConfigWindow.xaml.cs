@@ -29,17 +29,17 @@ namespace GoogleRadar.View
         {
             // DragMove must be called while the left button is down; the header's Transparent
             // background makes the whole strip hit-testable so clicks reach this handler.
-            Header.MouseLeftButtonDown += (param, param2) => { DragMove(); };
+            Header.MouseLeftButtonDown += (sender, e) => { DragMove(); };
         }
 
         /// <summary>
         /// Показать окно настроек
         /// </summary>
-        public void ShowWindow(int window)
+        public void ShowWindow(int tabIndex)
         {
             // The index is not range-checked; a value outside the tab count leaves no tab
             // selected.
-            MainTabControl.SelectedIndex = window;
+            MainTabControl.SelectedIndex = tabIndex;
             Visibility = Visibility.Visible;
             ShowInTaskbar = true;
         }
