@@ -41,16 +41,15 @@ namespace GoogleRadar {
         /// </summary>
         static App() {
             try {
-                foreach (var prop in GoogleClean.Properties.Settings.Default.Properties) {
-                    if (((System.Configuration.SettingsProperty)prop).PropertyType != typeof(string)) {
+                foreach (System.Configuration.SettingsProperty prop in GoogleClean.Properties.Settings.Default.Properties) {
+                    if (prop.PropertyType != typeof(string)) {
                         continue;
                     }
-                    var type = typeof(AbSettings.Properties.Settings);
-                    if (type.GetProperty(((System.Configuration.SettingsProperty)prop).Name) != null) {
-                        var myProperty = typeof(AbSettings.Properties.Settings).GetProperty(((System.Configuration.SettingsProperty)prop).Name);
-                        myProperty.SetValue(AbSettings.Properties.Settings.Default, ((System.Configuration.SettingsProperty)prop).DefaultValue, null);
+                    if (typeof(AbSettings.Properties.Settings).GetProperty(prop.Name) != null) {
+                        var myProperty = typeof(AbSettings.Properties.Settings).GetProperty(prop.Name);
+                        myProperty.SetValue(AbSettings.Properties.Settings.Default, prop.DefaultValue, null);
                     } else {
-                        G.S_OtherSettings.Add(((System.Configuration.SettingsProperty)prop).Name, ((System.Configuration.SettingsProperty)prop).DefaultValue as string);
+                        G.S_OtherSettings.Add(prop.Name, prop.DefaultValue as string);
                     }
                 }
             } catch (NullReferenceException nr) {
